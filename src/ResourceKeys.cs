@@ -1,0 +1,15 @@
+/// <summary>
+/// Looks up the program's numbered strings. The number is its own key: Get returns its decimal
+/// digits, under which the resources that the forms look up are stored.
+/// </summary>
+internal static class ResourceKeys
+{
+	public static string Get(int key)
+	{
+		return key.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	public static string GetString(int key) { return Get(key); }
+
+	public static string afy(int key) { return Get(key); }
+}
