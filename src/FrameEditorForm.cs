@@ -2279,7 +2279,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// Removes the selected item from the model and its row from the grid without a rebuild. It
+	/// Removes the selected item from the model and rebuilds the grid. It
 	/// then selects the row above, or row 1 when the first item was removed. Expects a selected
 	/// row.
 	/// </summary>
@@ -2289,7 +2289,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		FrameItem.RemoveItem(rowList[0] - 1);
 
-		this.gridGridItems.Rows.Remove(rowList[0]);
+		Grid_Update();
 
 		if (this.gridGridItems.Rows.Count > 1)
 		{
@@ -2340,7 +2340,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		FrameItem.SwapFrameItems(rowList[0] - 1, rowList[0] - 2);
 
-		this.gridGridItems.Rows.Swap(rowList[0], rowList[0] - 1);
+		Grid_Update();
 
 		this.gridGridItems.Selection.ResetSelection(false);
 
@@ -2362,7 +2362,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		FrameItem.SwapFrameItems(rowList[0] - 1, rowList[0]);
 
-		this.gridGridItems.Rows.Swap(rowList[0], rowList[0] + 1);
+		Grid_Update();
 
 		this.gridGridItems.Selection.ResetSelection(false);
 
