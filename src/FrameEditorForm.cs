@@ -2558,7 +2558,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 	private void buttonLineStartColor_Click(object sender, EventArgs e)
 	{
-		buttonElementFrameStartColor.Capture = true;
+		buttonLineStartColor.Capture = true;
 
 		Assembly assembly = Assembly.GetExecutingAssembly();
 
@@ -2567,7 +2567,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 			this.Cursor = new Cursor(stream);
 		}
 
-		pickingFrameStartColor = true;
+		pickingLineStartColor = true;
 	}
 
 	private void buttonLineEndColor_Click(object sender, EventArgs e)

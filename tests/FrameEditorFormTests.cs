@@ -218,4 +218,38 @@ public class FrameEditorFormTests : IDisposable
 		Assert.Equal(1, Answer(DialogResult.OK, delegate { loaded = form.LoadFrame(path); }));
 		Assert.False(loaded);
 	}
+
+	[Fact]
+	public void LineStartPickSamplesTheScreenIntoTheLineColour()
+	{
+		Call(form, "buttonAddNew_Click2");
+		PictureBox target = Get<PictureBox>(form, "pictureBoxPhotoSize");
+		target.BackColor = Color.FromArgb(12, 200, 34);
+		Button pick = Get<Button>(form, "buttonLineStartColor");
+		form.Refresh();
+		for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+		Point over = pick.PointToClient(target.PointToScreen(new Point(target.Width / 2, target.Height / 2)));
+		MouseEventArgs release = new MouseEventArgs(MouseButtons.Left, 1, over.X, over.Y, 0);
+
+		// A click (press, release, then Click) starts a pick that the next release ends.
+		pick.PerformClick();
+		typeof(FrameEditorForm).GetMethod("buttonLineStartColor_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { pick, release });
+
+		Assert.Equal(target.BackColor.ToArgb(), Get<PictureBox>(form, "pictureBoxLineStartColor").BackColor.ToArgb());
+		Assert.Equal(Cursors.Default, form.Cursor);
+	}
+
+	[Fact]
+	public void ColourDialogKeepsCustomColoursInTheRegistry()
+	{
+		byte[] saved = new byte[64];
+		BitConverter.GetBytes(0x123456).CopyTo(saved, 8);
+		Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\AbodePhoto").SetValue("AbodeColorsArray", saved);
+		Get<ColorDialog>(form, "colorDialog").Color = Color.Red;
+
+		Answer(DialogResult.OK, delegate { Call(form, "Create3DStartColor_Click"); });
+
+		Assert.Equal(Color.Red.ToArgb(), Get<PictureBox>(form, "pictureBoxStartColor").BackColor.ToArgb());
+		Assert.Equal(saved, (byte[])Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AbodePhoto").GetValue("AbodeColorsArray"));
+	}
 }
