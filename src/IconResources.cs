@@ -35,7 +35,7 @@ internal static class IconResources
 	public static string FenTitreAttention() { return "Attention"; }
 	public static string FileOpenError() { return "The file {0} could not be opened."; }
 	public static string FrameExistsQuestion() { return "A frame named {0} already exists. Replace it?"; }
-	public static string FrameNameEmpty() { return "Please enter a name for the frame."; }
-	public static string FrameNameInvalid() { return "The frame name contains characters that are not allowed."; }
-	public static string FrameSaveError() { return "The frame could not be saved."; }
+	public static string FrameNameEmpty() { return "Please enter a name."; }
+	public static string FrameNameInvalid() { return "The name contains characters that are not allowed in a file name."; }
+	public static string FrameSaveError() { return "The file could not be saved."; }
 }

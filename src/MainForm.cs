@@ -27,7 +27,8 @@ public sealed class MainForm : Form
 		InitializeComponent();
 
 		this.Size = Settings.Default.WindowSize;
-		if (Settings.Default["WindowLocation"] != null)
+		// The location has no default: it is empty until the first close saves one.
+		if (Settings.Default.WindowLocation != Point.Empty)
 		{
 			this.StartPosition = FormStartPosition.Manual;
 			this.Location = Settings.Default.WindowLocation;

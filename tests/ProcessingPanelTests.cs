@@ -82,4 +82,17 @@ public class ProcessingPanelTests : IDisposable
 		Assert.Equal(50, panel.GetContrast());
 		Assert.Equal(0, panel.GetPresetIndex());
 	}
+
+	[Fact]
+	public void ControlsLieInsideThePanelWithoutOverlap()
+	{
+		foreach (Control c in panel.Controls)
+		{
+			Assert.True(panel.ClientRectangle.Contains(c.Bounds), c.Name + " " + c.Bounds);
+			foreach (Control other in panel.Controls)
+				Assert.True(other == c || !c.Bounds.IntersectsWith(other.Bounds), c.Name + " overlaps " + other.Name);
+		}
+		Assert.Equal(5, Field<ComboBox>("presetComboBox").Items.Count);
+		Assert.Equal(4, Field<ComboBox>("selectionModeComboBox").Items.Count);
+	}
 }
