@@ -53,7 +53,7 @@ public class FrameDecoder
 		{
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-			DrawPhoto(g, frame.photoBackgroundColor, options, photo, shape, rotation);
+			DrawPhoto(g, frame.photoBackgroundColor, options, photo, shape);
 			foreach (DrawingItem item in frame.listDrawingItems)
 			{
 				if (!item.isVisible()) continue;
@@ -84,19 +84,19 @@ public class FrameDecoder
 		return new PointF((refX == 1 ? pw : 0) + x, (refY == 1 ? ph : 0) + y);
 	}
 
-	private static void DrawPhoto(Graphics g, Color background, RenderOptions options, Rectangle photo, GraphicsPath shape, int rotation)
+	/// <summary>
+	/// The placeholder photo is one colour, so the rotation needs nothing beyond the sides that
+	/// Render already swapped.
+	/// </summary>
+	private static void DrawPhoto(Graphics g, Color background, RenderOptions options, Rectangle photo, GraphicsPath shape)
 	{
-		bool swap = rotation == 90 || rotation == 270;
-		using (Bitmap placeholder = new Bitmap(swap ? photo.Height : photo.Width, swap ? photo.Width : photo.Height))
+		using (Bitmap placeholder = new Bitmap(photo.Width, photo.Height))
 		using (ImageAttributes attributes = new ImageAttributes())
 		{
 			using (Graphics pg = Graphics.FromImage(placeholder))
 			{
 				pg.Clear(background);
 			}
-			if (rotation == 90) placeholder.RotateFlip(RotateFlipType.Rotate90FlipNone);
-			else if (rotation == 180) placeholder.RotateFlip(RotateFlipType.Rotate180FlipNone);
-			else if (rotation == 270) placeholder.RotateFlip(RotateFlipType.Rotate270FlipNone);
 
 			// Contrast scales each channel about the middle grey, brightness shifts it.
 			float c = options.Contrast / 50f;

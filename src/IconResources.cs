@@ -7,12 +7,8 @@ internal static class IconResources
 {
 	private static Bitmap Blank(int size)
 	{
-		Bitmap bitmap = new Bitmap(size, size);
-		using (Graphics g = Graphics.FromImage(bitmap))
-		{
-			g.Clear(Color.Transparent);
-		}
-		return bitmap;
+		// A new 32-bit ARGB bitmap starts fully transparent.
+		return new Bitmap(size, size);
 	}
 
 	public static Image NewFrame() { return Blank(16); }
