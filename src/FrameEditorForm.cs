@@ -1619,9 +1619,12 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 				if (!isFileLoaded && File.Exists(filePath))
 				{
 					// Asks only for a design that was not loaded from a file. The default button
-					// is No, and answering No keeps the dialog open.
+					// is No, and answering No keeps the dialog open and puts the old name back, so
+					// a later rename does not delete the file that was not replaced.
 					if (System.Windows.Forms.MessageBox.Show(string.Format(IconResources.FrameExistsQuestion(), this.textFrameName.Text), IconResources.FenTitreAttention(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
 					{
+						FrameItem.frameName = oldName;
+
 						this.textFrameName.Focus();
 
 						return;

@@ -184,7 +184,7 @@ public class FrameEditorFormTests : IDisposable
 	}
 
 	[Fact]
-	public void OkOverAnotherEditorsDesignAsksAndNoKeepsIt()
+	public void OkOverAnotherEditorsDesignAsksAndNoKeepsItThroughASaveUnderAnotherName()
 	{
 		FrameEditorForm other = Open();
 		SaveAs(other, "Shared");
@@ -193,6 +193,11 @@ public class FrameEditorFormTests : IDisposable
 
 		Assert.Equal(1, SaveAs(form, "Shared"));
 		Assert.Equal(DialogResult.None, form.DialogResult);
+		Assert.Equal(before, File.ReadAllBytes(PathOf("Shared")));
+
+		Assert.Equal(0, SaveAs(form, "Shared2"));
+		Assert.Equal(DialogResult.OK, form.DialogResult);
+		Assert.True(File.Exists(PathOf("Shared2")));
 		Assert.Equal(before, File.ReadAllBytes(PathOf("Shared")));
 	}
 
