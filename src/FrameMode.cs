@@ -176,12 +176,15 @@ public static class FrameMode
 	}
 
 	/// <summary>
-	/// The image encoded in the format and read back, so its RawFormat is that format.
+	/// The image encoded in the format and read back, so its RawFormat is that format. It is saved
+	/// from a 32-bit copy, since a BMP written from an 8-bit palette bitmap (the GIF result) reads
+	/// back unusable under Mono.
 	/// </summary>
 	public static Bitmap ConvertFormat(Bitmap bitmap, ImageFormat format)
 	{
 		MemoryStream stream = new MemoryStream();
-		bitmap.Save(stream, format);
+		using (Bitmap copy = new Bitmap(bitmap))
+			copy.Save(stream, format);
 		stream.Position = 0;
 		return new Bitmap(stream);
 	}

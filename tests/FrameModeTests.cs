@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -149,6 +150,27 @@ public class FrameModeTests
 			Call(form, "OnGifClick");
 			Assert.Equal("Gif", ((Label)Field(form, "formatLabel")).Text);
 			Assert.Equal("40x20", ((Label)Field(form, "sizeLabel")).Text);
+		}
+	}
+
+	[Fact]
+	public void GifThenBmpKeepsTheSizeAndQuadrantColours()
+	{
+		Color[] quadrants = { Red, Color.FromArgb(255, 0, 255, 0), Blue, Color.FromArgb(255, 255, 255, 255) };
+		Bitmap source = new Bitmap(40, 20);
+		for (int i = 0; i < 40; i++)
+			for (int j = 0; j < 20; j++)
+				source.SetPixel(i, j, quadrants[i / 20 + j / 10 * 2]);
+
+		// GIF keeps the top 5 bits of each channel.
+		Bitmap gif = FrameMode.ConvertFormat(source, ImageFormat.Gif);
+		Bitmap result = FrameMode.ConvertFormat(gif, ImageFormat.Bmp);
+		Assert.Equal(source.Size, result.Size);
+		for (int q = 0; q < 4; q++)
+		{
+			Color kept = result.GetPixel(q % 2 * 20 + 5, q / 2 * 10 + 5);
+			Assert.Equal(gif.GetPixel(q % 2 * 20 + 5, q / 2 * 10 + 5), kept);
+			Assert.Equal(quadrants[q].ToArgb() & 0xF8F8F8, kept.ToArgb() & 0xF8F8F8);
 		}
 	}
 
