@@ -183,7 +183,7 @@ public static class FrameMode
 	public static Bitmap ConvertFormat(Bitmap bitmap, ImageFormat format)
 	{
 		MemoryStream stream = new MemoryStream();
-		using (Bitmap copy = new Bitmap(bitmap))
+		using (Bitmap copy = Crop(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height)))
 			copy.Save(stream, format);
 		stream.Position = 0;
 		return new Bitmap(stream);
