@@ -1207,9 +1207,9 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		resources.ApplyResources(this.nudNumberRadiusTL, "nudNumberRadiusTL");
 		this.nudNumberRadiusTL.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.nudNumberRadiusTL.MaximumValue = new decimal(new int[] {
-            -1,
-            -1,
-            -1,
+            10000,
+            0,
+            0,
             0});
 		this.nudNumberRadiusTL.MinimumValue = new decimal(new int[] {
             -1,
@@ -1444,22 +1444,22 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			XmlSerializer serializer = new XmlSerializer(typeof(GoodFrame.FrameData2));
 
-			FileStream stream = new FileStream(filePath, FileMode.Open);
+			using (FileStream stream = new FileStream(filePath, FileMode.Open))
+			{
+				XmlReaderSettings settings = new XmlReaderSettings();
+				// DTDs are rejected and no external resource is resolved while the file is read.
+				settings.DtdProcessing = DtdProcessing.Prohibit;
+				settings.XmlResolver = null;
 
-			XmlReaderSettings settings = new XmlReaderSettings();
-			// DTDs are rejected and no external resource is resolved while the file is read.
-			settings.DtdProcessing = DtdProcessing.Prohibit;
-			settings.XmlResolver = null;
+				// If Deserialize throws, the current items are kept. On success FrameItem is
+				// replaced as a whole, including any reference photo size that EnsurePhotoSize set.
+				GoodFrame.FrameData2 loaded = (GoodFrame.FrameData2)serializer.Deserialize(XmlReader.Create(stream, settings));
 
-			// Delete
-			FrameItem.listDrawingItems.Clear();
+				// Delete
+				FrameItem.listDrawingItems.Clear();
 
-			// The list was cleared above, so if Deserialize throws, the current items are already
-			// gone. On success FrameItem is replaced as a whole, including any reference photo
-			// size that EnsurePhotoSize set.
-			FrameItem = (GoodFrame.FrameData2)serializer.Deserialize(XmlReader.Create(stream, settings));
-
-			stream.Close();
+				FrameItem = loaded;
+			}
 		}
 		catch (Exception)
 		{
@@ -1497,9 +1497,9 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 	/// <summary>
 	/// Shows the colour dialog with the 16 custom colours kept under HKEY_CURRENT_USER, and writes
-	/// them back on OK. Returns Color.Empty on cancel.
+	/// them back on OK. Returns the given current colour on cancel.
 	/// </summary>
-	private Color PickColor()
+	private Color PickColor(Color current)
 	{
 		// select the current custom colors
 		RegistryKey rkey = Registry.CurrentUser.CreateSubKey(@"Software\AbodePhoto");
@@ -1548,31 +1548,35 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 			rkey.SetValue("AbodeColorsArray", newByteArray, RegistryValueKind.Binary);
 
+			rkey.Close();
+
 			// Return the selected color
 			return colorDialog.Color;
 		}
 
-		// Action cancel return an empty color
-		return Color.Empty;
+		rkey.Close();
+
+		// Action cancel keeps the current color
+		return current;
 	}
 
 	private void Create3DStartColor_Click(object sender, EventArgs e)
 	{
-		this.pictureBoxStartColor.BackColor = PickColor();
+		this.pictureBoxStartColor.BackColor = PickColor(this.pictureBoxStartColor.BackColor);
 
 		Preview_Update();
 	}
 
 	private void Create3DEndColor_Click(object sender, EventArgs e)
 	{
-		this.pictureBoxEndColor.BackColor = PickColor();
+		this.pictureBoxEndColor.BackColor = PickColor(this.pictureBoxEndColor.BackColor);
 
 		Preview_Update();
 	}
 
 	private void Create3DBackground_Click(object sender, EventArgs e)
 	{
-		this.pictureBoxPhotoSize.BackColor = PickColor();
+		this.pictureBoxPhotoSize.BackColor = PickColor(this.pictureBoxPhotoSize.BackColor);
 
 		Preview_Update();
 	}
@@ -1615,12 +1619,12 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 			{
 				string filePath = FileStore.FramesFolder + ResourceKeys.Get(1204517115) + FrameItem.frameName + ResourceKeys.Get(1204508912);
 
-				// Ask before replacing an existing frame with a new one
-				if (!isFileLoaded && File.Exists(filePath))
+				// Ask before replacing an existing frame with a new or renamed one
+				if ((!isFileLoaded || FrameItem.frameName != oldName) && File.Exists(filePath))
 				{
-					// Asks only for a design that was not loaded from a file. The default button
-					// is No, and answering No keeps the dialog open and puts the old name back, so
-					// a later rename does not delete the file that was not replaced.
+					// Does not ask for a design loaded from a file that keeps its name. The default
+					// button is No, and answering No keeps the dialog open and puts the old name
+					// back, so a later rename does not delete the file that was not replaced.
 					if (System.Windows.Forms.MessageBox.Show(string.Format(IconResources.FrameExistsQuestion(), this.textFrameName.Text), IconResources.FenTitreAttention(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
 					{
 						FrameItem.frameName = oldName;
@@ -1632,16 +1636,18 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 				}
 
 				// FileMode.Create truncates an existing file of the same name.
-				FileStream stream = new FileStream(filePath, FileMode.Create);
-
-				serializer.Serialize(stream, FrameItem);
-
-				stream.Close();
+				using (FileStream stream = new FileStream(filePath, FileMode.Create))
+				{
+					serializer.Serialize(stream, FrameItem);
+				}
 			}
 		}
 		catch (Exception)
 		{
-			// On a write error the dialog stays open and the old file is left in place.
+			// On a write error the dialog stays open, the old file is left in place and the old
+			// name is put back, as after No above.
+			FrameItem.frameName = oldName;
+
 			System.Windows.Forms.MessageBox.Show(IconResources.FrameSaveError(), IconResources.FenTitreAttention());
 
 			this.textFrameName.Focus();
@@ -2283,12 +2289,15 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 	/// <summary>
 	/// Removes the selected item from the model and rebuilds the grid. It
-	/// then selects the row above, or row 1 when the first item was removed. Expects a selected
-	/// row.
+	/// then selects the row above, or row 1 when the first item was removed. Does nothing when
+	/// no row is selected.
 	/// </summary>
 	private void grbPositions_Click(object sender, System.EventArgs e)
 	{
 		int[] rowList = this.gridGridItems.Selection.GetSelectionRegion().GetRowsIndex();
+
+		if (rowList.Length == 0)
+			return;
 
 		FrameItem.RemoveItem(rowList[0] - 1);
 
@@ -2338,7 +2347,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	{
 		int[] rowList = this.gridGridItems.Selection.GetSelectionRegion().GetRowsIndex();
 
-		if (rowList[0] <= 1)
+		if (rowList.Length == 0 || rowList[0] <= 1)
 			return;
 
 		FrameItem.SwapFrameItems(rowList[0] - 1, rowList[0] - 2);
@@ -2360,7 +2369,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	{
 		int[] rowList = this.gridGridItems.Selection.GetSelectionRegion().GetRowsIndex();
 
-		if (rowList[0] >= this.gridGridItems.Rows.Count - 1)
+		if (rowList.Length == 0 || rowList[0] >= this.gridGridItems.Rows.Count - 1)
 			return;
 
 		FrameItem.SwapFrameItems(rowList[0] - 1, rowList[0]);
@@ -2547,14 +2556,14 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 	private void Create3DLineStartColor_Click(object sender, EventArgs e)
 	{
-		this.pictureBoxLineStartColor.BackColor = PickColor();
+		this.pictureBoxLineStartColor.BackColor = PickColor(this.pictureBoxLineStartColor.BackColor);
 
 		Preview_Update();
 	}
 
 	private void Create3DLineEndColor_Click(object sender, EventArgs e)
 	{
-		this.pictureBoxLineEndColor.BackColor = PickColor();
+		this.pictureBoxLineEndColor.BackColor = PickColor(this.pictureBoxLineEndColor.BackColor);
 
 		Preview_Update();
 	}

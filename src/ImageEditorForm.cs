@@ -70,6 +70,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 	public ImageEditorForm()
 	{
 		InitializeComponent();
+		this.anchorComboBox.SelectedItem = FrameMode.Anchor.BottomRight.ToString();
 	}
 
 	protected override void Dispose( bool disposing )
@@ -714,18 +715,30 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 	}
 	private void OnInvertClick(object sender, EventArgs e)
 	{
-		currentBitmap = FrameMode.Invert(currentBitmap);
-		RefreshImage();
+		try{
+			currentBitmap = FrameMode.Invert(currentBitmap);
+			RefreshImage();
+		}catch(Exception ex){
+			MessageBox.Show(String.Format("Error occured : {0}\n{1}", ex.GetType().Name, ex.Message), "FrameEditor");
+		}
 	}
 	private void OnGrayScaleClick(object sender, EventArgs e)
 	{
-		currentBitmap = FrameMode.GrayScale(currentBitmap);
-		RefreshImage();
+		try{
+			currentBitmap = FrameMode.GrayScale(currentBitmap);
+			RefreshImage();
+		}catch(Exception ex){
+			MessageBox.Show(String.Format("Error occured : {0}\n{1}", ex.GetType().Name, ex.Message), "FrameEditor");
+		}
 	}
 	private void OnSepiaClick(object sender, EventArgs e)
 	{
-		currentBitmap = FrameMode.Sepia(currentBitmap);
-		RefreshImage();
+		try{
+			currentBitmap = FrameMode.Sepia(currentBitmap);
+			RefreshImage();
+		}catch(Exception ex){
+			MessageBox.Show(String.Format("Error occured : {0}\n{1}", ex.GetType().Name, ex.Message), "FrameEditor");
+		}
 	}
 	private void OnStretchClick(object sender, EventArgs e)
 	{
@@ -758,13 +771,21 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 	}
 	private void OnMirrorHorzClick(object sender, EventArgs e)
 	{
-		currentBitmap = FrameMode.MirrorHorizontal(currentBitmap);
-		RefreshImage();
+		try{
+			currentBitmap = FrameMode.MirrorHorizontal(currentBitmap);
+			RefreshImage();
+		}catch(Exception ex){
+			MessageBox.Show(String.Format("Error occured : {0}\n{1}", ex.GetType().Name, ex.Message), "FrameEditor");
+		}
 	}
 	private void OnMirrorVertClick(object sender, EventArgs e)
 	{
-		currentBitmap = FrameMode.MirrorVertical(currentBitmap);
-		RefreshImage();
+		try{
+			currentBitmap = FrameMode.MirrorVertical(currentBitmap);
+			RefreshImage();
+		}catch(Exception ex){
+			MessageBox.Show(String.Format("Error occured : {0}\n{1}", ex.GetType().Name, ex.Message), "FrameEditor");
+		}
 	}
 	private void OnCropClick(object sender, EventArgs e)
 	{
@@ -796,9 +817,13 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 	{
 		// A fresh clone is taken each time so the original survives repeated cancels. Cancel also
 		// drops the overlay.
-		currentBitmap = (Bitmap)originalBitmap.Clone();
-		overlayBitmap = null;
-		RefreshImage();
+		try{
+			currentBitmap = (Bitmap)originalBitmap.Clone();
+			overlayBitmap = null;
+			RefreshImage();
+		}catch(Exception ex){
+			MessageBox.Show(String.Format("Error occured : {0}\n{1}", ex.GetType().Name, ex.Message), "FrameEditor");
+		}
 	}
 
 	private void OnTopLeftClick(object sender, EventArgs e)
@@ -874,31 +899,35 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 	/// </summary>
 	private void OnOutputClick(object sender, EventArgs e)
 	{
-		Bitmap tempBitmap = currentBitmap;
-		if (overlayBitmap!=null) 
-		{
-			FrameMode.Anchor mAlign = FrameMode.Anchor.BottomRight;
+		try{
+			Bitmap tempBitmap = currentBitmap;
+			if (overlayBitmap!=null) 
+			{
+				FrameMode.Anchor mAlign = FrameMode.Anchor.BottomRight;
 
-			int xPos = int.Parse(this.overlayPaddingTextBox.Text);
-			mAlign = (FrameMode.Anchor)Enum.Parse(mAlign.GetType(), (string)this.anchorComboBox.SelectedItem);
-			tempBitmap = FrameMode.Overlay(tempBitmap, overlayBitmap, xPos, mAlign);
+				int xPos = int.Parse(this.overlayPaddingTextBox.Text);
+				mAlign = (FrameMode.Anchor)Enum.Parse(mAlign.GetType(), (string)this.anchorComboBox.SelectedItem);
+				tempBitmap = FrameMode.Overlay(tempBitmap, overlayBitmap, xPos, mAlign);
+			}
+
+			System.Drawing.Imaging.Encoder myEncoder;
+			myEncoder = System.Drawing.Imaging.Encoder.Quality;
+
+			// The Quality encoder parameter is read as a long on a 0–100 scale. 40 gives a smaller
+			// file with visible loss.
+			EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, 40L);
+
+			EncoderParameters myEncoderParameters = new EncoderParameters(1);
+			myEncoderParameters.Param[0] = myEncoderParameter;
+
+			ImageCodecInfo myImageCodecInfo= GetEncoderInfo("image/jpeg");
+
+			// The path is relative to the current working directory, and Save does not create the
+			// output folder.
+			tempBitmap.Save(@".\output\sample.jpg", myImageCodecInfo, myEncoderParameters);
+		}catch(Exception ex){
+			MessageBox.Show(String.Format("Error occured : {0}\n{1}", ex.GetType().Name, ex.Message), "FrameEditor");
 		}
-
-		System.Drawing.Imaging.Encoder myEncoder;
-		myEncoder = System.Drawing.Imaging.Encoder.Quality;
-
-		// The Quality encoder parameter is read as a long on a 0–100 scale. 40 gives a smaller
-		// file with visible loss.
-		EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, 40L);
-
-		EncoderParameters myEncoderParameters = new EncoderParameters(1);
-		myEncoderParameters.Param[0] = myEncoderParameter;
-
-		ImageCodecInfo myImageCodecInfo= GetEncoderInfo("image/jpeg");
-
-		// The path is relative to the current working directory, and Save does not create the
-		// output folder.
-		tempBitmap.Save(@".\output\sample.jpg", myImageCodecInfo, myEncoderParameters);
 	}
 	private void OnExpandClick(object sender, EventArgs e)
 	{

@@ -437,7 +437,10 @@ public sealed class ProcessingPanel : UserControl
         {
             this.Cursor = Cursors.WaitCursor;
             this.ResetValues();
-            this.resetRequestedHandlers(this, new EventArgs());
+            if (this.resetRequestedHandlers != null)
+            {
+                this.resetRequestedHandlers(this, new EventArgs());
+            }
             this.Cursor = Cursors.Default;
         }
     }
@@ -449,7 +452,10 @@ public sealed class ProcessingPanel : UserControl
         this.finishButton.Enabled = true;
         this.selectionActive = true;
         this.Cursor = Cursors.WaitCursor;
-        this.startedHandlers(this, new SelectionEventArgs(this.selectionModeComboBox.SelectedIndex));
+        if (this.startedHandlers != null)
+        {
+            this.startedHandlers(this, new SelectionEventArgs(this.selectionModeComboBox.SelectedIndex));
+        }
         this.Cursor = Cursors.Default;
     }
 

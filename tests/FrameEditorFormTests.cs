@@ -48,16 +48,19 @@ public class FrameEditorFormTests : IDisposable
 	}
 
 	/// <summary>Runs the action, answering each message box it shows; returns how many were shown.</summary>
-	private static int Answer(DialogResult answer, Action action)
+	internal static int Answer(DialogResult answer, Action action)
 	{
 		List<Form> seen = new List<Form>();
+		foreach (Form open in Application.OpenForms)
+			seen.Add(open);
+		int before = seen.Count;
 		using (Timer timer = new Timer())
 		{
 			timer.Interval = 100;
 			timer.Tick += delegate
 			{
 				foreach (Form open in Application.OpenForms)
-					if (!(open is FrameEditorForm) && !seen.Contains(open))
+					if (!seen.Contains(open))
 					{
 						seen.Add(open);
 						open.DialogResult = answer;
@@ -68,7 +71,7 @@ public class FrameEditorFormTests : IDisposable
 			action();
 			timer.Stop();
 		}
-		return seen.Count;
+		return seen.Count - before;
 	}
 
 	private static int SaveAs(FrameEditorForm f, string name, DialogResult answer = DialogResult.No)
@@ -171,6 +174,14 @@ public class FrameEditorFormTests : IDisposable
 		Call(form, "buttonMoveDown_Click");
 		ClickCell(form, 2, 0);
 		Assert.Equal("Line2(hidden) Frame Border3", Names(form));
+
+		// With every item removed no row is selected, and the buttons do nothing.
+		Call(form, "grbPositions_Click");
+		Call(form, "grbPositions_Click");
+		Call(form, "grbPositions_Click");
+		Call(form, "buttonMoveUp_Click");
+		Call(form, "buttonMoveDown_Click");
+		Assert.Equal("", Names(form));
 	}
 
 	[Fact]
@@ -202,11 +213,19 @@ public class FrameEditorFormTests : IDisposable
 	}
 
 	[Fact]
-	public void RenameDeletesTheOldFile()
+	public void RenameDeletesTheOldFileAndAsksBeforeReplacingAnother()
 	{
 		SaveAs(form, "Old");
+		SaveAs(Open(), "Taken");
+		byte[] taken = File.ReadAllBytes(PathOf("Taken"));
 		FrameEditorForm other = Open();
 		Assert.True(other.LoadFrame(PathOf("Old")));
+		Get<NumericSpinner>(other, "nudNumberRadiusTL").Text = "9";
+
+		Assert.Equal(1, SaveAs(other, "Taken"));
+		Assert.Equal(DialogResult.None, other.DialogResult);
+		Assert.Equal(taken, File.ReadAllBytes(PathOf("Taken")));
+		Assert.True(File.Exists(PathOf("Old")));
 
 		Assert.Equal(0, SaveAs(other, "New"));
 		Assert.True(File.Exists(PathOf("New")));
@@ -222,6 +241,7 @@ public class FrameEditorFormTests : IDisposable
 
 		Assert.Equal(1, Answer(DialogResult.OK, delegate { loaded = form.LoadFrame(path); }));
 		Assert.False(loaded);
+		Assert.Equal("Frame Border1", Names(form));
 	}
 
 	[Fact]
@@ -256,5 +276,9 @@ public class FrameEditorFormTests : IDisposable
 
 		Assert.Equal(Color.Red.ToArgb(), Get<PictureBox>(form, "pictureBoxStartColor").BackColor.ToArgb());
 		Assert.Equal(saved, (byte[])Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\AbodePhoto").GetValue("AbodeColorsArray"));
+
+		Get<ColorDialog>(form, "colorDialog").Color = Color.Blue;
+		Answer(DialogResult.Cancel, delegate { Call(form, "Create3DStartColor_Click"); });
+		Assert.Equal(Color.Red.ToArgb(), Get<PictureBox>(form, "pictureBoxStartColor").BackColor.ToArgb());
 	}
 }

@@ -117,6 +117,7 @@ public class FrameModeTests
 	[InlineData("BottomRight", 34, 14)]
 	[InlineData("TopRight", 34, 2)]
 	[InlineData("Center", 18, 8)]
+	[InlineData(null, 34, 14)]
 	public void OverlayLandsAtTheAnchor(string anchor, int x, int y)
 	{
 		string path = Path.Combine(Path.GetTempPath(), "overlay-" + Guid.NewGuid().ToString("N") + ".png");
@@ -130,8 +131,9 @@ public class FrameModeTests
 		{
 			((TextBox)Field(form, "overlayPathTextBox")).Text = path;
 			((TextBox)Field(form, "overlayPaddingTextBox")).Text = "2";
-			((ComboBox)Field(form, "anchorComboBox")).SelectedItem = anchor;
-			Call(form, "OnOverlayClick");
+			if (anchor != null)
+				((ComboBox)Field(form, "anchorComboBox")).SelectedItem = anchor;
+			Assert.Equal(0, FrameEditorFormTests.Answer(DialogResult.OK, delegate { Call(form, "OnOverlayClick"); }));
 			Bitmap shown = (Bitmap)((PictureBox)Field(form, "previewPictureBox")).Image;
 			Assert.Equal(Red, shown.GetPixel(x, y));
 			Assert.Equal(Red, shown.GetPixel(x + 3, y + 3));
@@ -140,6 +142,20 @@ public class FrameModeTests
 			Assert.Equal(0, ((Bitmap)Field(form, "currentBitmap")).GetPixel(x, y).A);
 		}
 		File.Delete(path);
+	}
+
+	[Theory]
+	[InlineData("OnInvertClick")]
+	[InlineData("OnGrayScaleClick")]
+	[InlineData("OnSepiaClick")]
+	[InlineData("OnMirrorHorzClick")]
+	[InlineData("OnMirrorVertClick")]
+	[InlineData("OnCancelClick")]
+	[InlineData("OnOutputClick")]
+	public void ButtonsBeforeAnImageIsOpenedShowAMessage(string handler)
+	{
+		using (ImageEditorForm form = new ImageEditorForm())
+			Assert.Equal(1, FrameEditorFormTests.Answer(DialogResult.OK, delegate { Call(form, handler); }));
 	}
 
 	[Fact]

@@ -84,6 +84,24 @@ public class ProcessingPanelTests : IDisposable
 	}
 
 	[Fact]
+	public void StartAndResetWorkWithNoHandlersAdded()
+	{
+		panel.AddApplyRequestedHandler(delegate { raised.Add("apply"); });
+		panel.OwnerForm = form;
+		panel.SetBrightness(80);
+
+		Click("startButton");
+		Click("applyButton");
+		Click("resetButton");
+
+		Assert.False(Field<Button>("startButton").Enabled);
+		Assert.True(Field<Button>("finishButton").Enabled);
+		Assert.Equal(new[] { "apply" }, raised);
+		Assert.Equal(50, panel.GetBrightness());
+		Assert.Equal(Cursors.Default, panel.Cursor);
+	}
+
+	[Fact]
 	public void ControlsLieInsideThePanelWithoutOverlap()
 	{
 		foreach (Control c in panel.Controls)

@@ -85,9 +85,8 @@ namespace GoodFrame
 
       // The font must not be null, since its members are read directly.
       result.FontName = font.Name;
-      // Size is in the font's own Unit, but ToFont always rebuilds in points: a 16-pixel font
-      // comes back as 16 points.
-      result.FontSize = (float)font.Size;
+      // Kept in points, the unit ToFont rebuilds in, whatever the font's own Unit.
+      result.FontSize = font.SizeInPoints;
       // XmlSerializer writes these style flags as space-separated names, such as "Bold Italic".
       result.FontStyle = font.Style;
 
