@@ -1661,8 +1661,9 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 			string oldFilePath = FileStore.FramesFolder + ResourceKeys.Get(1204517115) + oldName + ResourceKeys.Get(1204508912);
 
 			// Runs only after the new file was written. Delete errors are ignored and the dialog
-			// still closes with OK.
-			if (oldName != this.textFrameName.Text && File.Exists(oldFilePath))
+			// still closes with OK. A change of letter case alone keeps the file: where file names
+			// ignore case, the old path is the file just written.
+			if (!string.Equals(oldName, this.textFrameName.Text, StringComparison.OrdinalIgnoreCase) && File.Exists(oldFilePath))
 				File.Delete(oldFilePath);
 		}
 		catch (Exception)
