@@ -141,7 +141,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// imagePathLabel
 		// 
 		this.imagePathLabel.Location = new System.Drawing.Point(8, 8);
-		this.imagePathLabel.Name = "al";
+		this.imagePathLabel.Name = "imagePathLabel";
 		this.imagePathLabel.Size = new System.Drawing.Size(100, 23);
 		this.imagePathLabel.TabIndex = 0;
 		this.imagePathLabel.Text = "Image Path:";
@@ -149,7 +149,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// imagePathTextBox
 		// 
 		this.imagePathTextBox.Location = new System.Drawing.Point(48, 5);
-		this.imagePathTextBox.Name = "am";
+		this.imagePathTextBox.Name = "imagePathTextBox";
 		this.imagePathTextBox.Size = new System.Drawing.Size(288, 20);
 		this.imagePathTextBox.TabIndex = 1;
 		this.imagePathTextBox.Text = "";
@@ -157,7 +157,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// openButton
 		// 
 		this.openButton.Location = new System.Drawing.Point(352, 6);
-		this.openButton.Name = "an";
+		this.openButton.Name = "openButton";
 		this.openButton.Size = new System.Drawing.Size(75, 23);
 		this.openButton.TabIndex = 2;
 		this.openButton.Text = "Open";
@@ -166,7 +166,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// loadButton
 		// 
 		this.loadButton.Location = new System.Drawing.Point(440, 6);
-		this.loadButton.Name = "ao";
+		this.loadButton.Name = "loadButton";
 		this.loadButton.Size = new System.Drawing.Size(75, 23);
 		this.loadButton.TabIndex = 3;
 		this.loadButton.Text = "Clipboard";
@@ -175,7 +175,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// previewPictureBox
 		// 
 		this.previewPictureBox.Location = new System.Drawing.Point(8, 317);
-		this.previewPictureBox.Name = "ap";
+		this.previewPictureBox.Name = "previewPictureBox";
 		this.previewPictureBox.Size = new System.Drawing.Size(100, 50);
 		this.previewPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 		this.previewPictureBox.TabIndex = 4;
@@ -184,7 +184,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// invertButton
 		// 
 		this.invertButton.Location = new System.Drawing.Point(8, 40);
-		this.invertButton.Name = "aq";
+		this.invertButton.Name = "invertButton";
 		this.invertButton.Size = new System.Drawing.Size(75, 23);
 		this.invertButton.TabIndex = 5;
 		this.invertButton.Text = "Invert";
@@ -193,7 +193,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// grayScaleButton
 		// 
 		this.grayScaleButton.Location = new System.Drawing.Point(8, 72);
-		this.grayScaleButton.Name = "ar";
+		this.grayScaleButton.Name = "grayScaleButton";
 		this.grayScaleButton.Size = new System.Drawing.Size(75, 23);
 		this.grayScaleButton.TabIndex = 6;
 		this.grayScaleButton.Text = "Gray Scale";
@@ -202,7 +202,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// sepiaButton
 		// 
 		this.sepiaButton.Location = new System.Drawing.Point(8, 104);
-		this.sepiaButton.Name = "at";
+		this.sepiaButton.Name = "sepiaButton";
 		this.sepiaButton.Size = new System.Drawing.Size(75, 23);
 		this.sepiaButton.TabIndex = 7;
 		this.sepiaButton.Text = "Sepia";
@@ -211,7 +211,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchButton
 		// 
 		this.stretchButton.Location = new System.Drawing.Point(96, 40);
-		this.stretchButton.Name = "au";
+		this.stretchButton.Name = "stretchButton";
 		this.stretchButton.Size = new System.Drawing.Size(75, 23);
 		this.stretchButton.TabIndex = 8;
 		this.stretchButton.Text = "Stretch";
@@ -220,7 +220,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchScaleTextBox
 		// 
 		this.stretchScaleTextBox.Location = new System.Drawing.Point(176, 40);
-		this.stretchScaleTextBox.Name = "av";
+		this.stretchScaleTextBox.Name = "stretchScaleTextBox";
 		this.stretchScaleTextBox.Size = new System.Drawing.Size(100, 20);
 		this.stretchScaleTextBox.TabIndex = 9;
 		this.stretchScaleTextBox.Text = "Stretch Scale";
@@ -228,7 +228,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchToButton
 		// 
 		this.stretchToButton.Location = new System.Drawing.Point(96, 72);
-		this.stretchToButton.Name = "aw";
+		this.stretchToButton.Name = "stretchToButton";
 		this.stretchToButton.Size = new System.Drawing.Size(75, 23);
 		this.stretchToButton.TabIndex = 10;
 		this.stretchToButton.Text = "Stretch To";
@@ -237,7 +237,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchToWidthTextBox
 		// 
 		this.stretchToWidthTextBox.Location = new System.Drawing.Point(176, 72);
-		this.stretchToWidthTextBox.Name = "ax";
+		this.stretchToWidthTextBox.Name = "stretchToWidthTextBox";
 		this.stretchToWidthTextBox.Size = new System.Drawing.Size(40, 20);
 		this.stretchToWidthTextBox.TabIndex = 11;
 		this.stretchToWidthTextBox.Text = "0";
@@ -245,7 +245,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchToHeightTextBox
 		// 
 		this.stretchToHeightTextBox.Location = new System.Drawing.Point(232, 72);
-		this.stretchToHeightTextBox.Name = "ay";
+		this.stretchToHeightTextBox.Name = "stretchToHeightTextBox";
 		this.stretchToHeightTextBox.Size = new System.Drawing.Size(40, 20);
 		this.stretchToHeightTextBox.TabIndex = 12;
 		this.stretchToHeightTextBox.Text = "0";
@@ -253,7 +253,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchToXLabel
 		// 
 		this.stretchToXLabel.Location = new System.Drawing.Point(216, 75);
-		this.stretchToXLabel.Name = "az";
+		this.stretchToXLabel.Name = "stretchToXLabel";
 		this.stretchToXLabel.Size = new System.Drawing.Size(16, 23);
 		this.stretchToXLabel.TabIndex = 13;
 		this.stretchToXLabel.Text = "X";
@@ -261,7 +261,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchFitXLabel
 		// 
 		this.stretchFitXLabel.Location = new System.Drawing.Point(216, 104);
-		this.stretchFitXLabel.Name = "ba";
+		this.stretchFitXLabel.Name = "stretchFitXLabel";
 		this.stretchFitXLabel.Size = new System.Drawing.Size(16, 23);
 		this.stretchFitXLabel.TabIndex = 17;
 		this.stretchFitXLabel.Text = "X";
@@ -269,7 +269,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchFitHeightTextBox
 		// 
 		this.stretchFitHeightTextBox.Location = new System.Drawing.Point(232, 104);
-		this.stretchFitHeightTextBox.Name = "bb";
+		this.stretchFitHeightTextBox.Name = "stretchFitHeightTextBox";
 		this.stretchFitHeightTextBox.Size = new System.Drawing.Size(40, 20);
 		this.stretchFitHeightTextBox.TabIndex = 16;
 		this.stretchFitHeightTextBox.Text = "320";
@@ -277,7 +277,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchFitWidthTextBox
 		// 
 		this.stretchFitWidthTextBox.Location = new System.Drawing.Point(176, 104);
-		this.stretchFitWidthTextBox.Name = "bc";
+		this.stretchFitWidthTextBox.Name = "stretchFitWidthTextBox";
 		this.stretchFitWidthTextBox.Size = new System.Drawing.Size(40, 20);
 		this.stretchFitWidthTextBox.TabIndex = 15;
 		this.stretchFitWidthTextBox.Text = "320";
@@ -285,7 +285,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// stretchFitButton
 		// 
 		this.stretchFitButton.Location = new System.Drawing.Point(96, 104);
-		this.stretchFitButton.Name = "bd";
+		this.stretchFitButton.Name = "stretchFitButton";
 		this.stretchFitButton.Size = new System.Drawing.Size(75, 23);
 		this.stretchFitButton.TabIndex = 14;
 		this.stretchFitButton.Text = "Stretch Fit";
@@ -294,7 +294,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// mirrorHorzButton
 		// 
 		this.mirrorHorzButton.Location = new System.Drawing.Point(288, 40);
-		this.mirrorHorzButton.Name = "be";
+		this.mirrorHorzButton.Name = "mirrorHorzButton";
 		this.mirrorHorzButton.Size = new System.Drawing.Size(75, 23);
 		this.mirrorHorzButton.TabIndex = 18;
 		this.mirrorHorzButton.Text = "Mirror Horz";
@@ -303,7 +303,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// mirrorVertButton
 		// 
 		this.mirrorVertButton.Location = new System.Drawing.Point(376, 40);
-		this.mirrorVertButton.Name = "bf";
+		this.mirrorVertButton.Name = "mirrorVertButton";
 		this.mirrorVertButton.Size = new System.Drawing.Size(75, 23);
 		this.mirrorVertButton.TabIndex = 19;
 		this.mirrorVertButton.Text = "Mirror Vert";
@@ -312,7 +312,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// cropButton
 		// 
 		this.cropButton.Location = new System.Drawing.Point(288, 72);
-		this.cropButton.Name = "bg";
+		this.cropButton.Name = "cropButton";
 		this.cropButton.Size = new System.Drawing.Size(75, 23);
 		this.cropButton.TabIndex = 20;
 		this.cropButton.Text = "Crop";
@@ -321,7 +321,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// cropToYTextBox
 		// 
 		this.cropToYTextBox.Location = new System.Drawing.Point(512, 104);
-		this.cropToYTextBox.Name = "bh";
+		this.cropToYTextBox.Name = "cropToYTextBox";
 		this.cropToYTextBox.Size = new System.Drawing.Size(40, 20);
 		this.cropToYTextBox.TabIndex = 25;
 		this.cropToYTextBox.Text = "320";
@@ -329,7 +329,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// cropToXTextBox
 		// 
 		this.cropToXTextBox.Location = new System.Drawing.Point(456, 104);
-		this.cropToXTextBox.Name = "bi";
+		this.cropToXTextBox.Name = "cropToXTextBox";
 		this.cropToXTextBox.Size = new System.Drawing.Size(40, 20);
 		this.cropToXTextBox.TabIndex = 24;
 		this.cropToXTextBox.Text = "320";
@@ -337,7 +337,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// cropFromYTextBox
 		// 
 		this.cropFromYTextBox.Location = new System.Drawing.Point(512, 72);
-		this.cropFromYTextBox.Name = "bj";
+		this.cropFromYTextBox.Name = "cropFromYTextBox";
 		this.cropFromYTextBox.Size = new System.Drawing.Size(40, 20);
 		this.cropFromYTextBox.TabIndex = 22;
 		this.cropFromYTextBox.Text = "0";
@@ -345,7 +345,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// cropFromXTextBox
 		// 
 		this.cropFromXTextBox.Location = new System.Drawing.Point(456, 72);
-		this.cropFromXTextBox.Name = "bk";
+		this.cropFromXTextBox.Name = "cropFromXTextBox";
 		this.cropFromXTextBox.Size = new System.Drawing.Size(40, 20);
 		this.cropFromXTextBox.TabIndex = 21;
 		this.cropFromXTextBox.Text = "0";
@@ -353,7 +353,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// cropFromLabel
 		// 
 		this.cropFromLabel.Location = new System.Drawing.Point(368, 80);
-		this.cropFromLabel.Name = "bl";
+		this.cropFromLabel.Name = "cropFromLabel";
 		this.cropFromLabel.Size = new System.Drawing.Size(56, 23);
 		this.cropFromLabel.TabIndex = 28;
 		this.cropFromLabel.Text = "From (x, y) :";
@@ -361,7 +361,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// cropToLabel
 		// 
 		this.cropToLabel.Location = new System.Drawing.Point(368, 104);
-		this.cropToLabel.Name = "bm";
+		this.cropToLabel.Name = "cropToLabel";
 		this.cropToLabel.Size = new System.Drawing.Size(80, 23);
 		this.cropToLabel.TabIndex = 29;
 		this.cropToLabel.Text = "To (x, y) :";
@@ -369,7 +369,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// overlayButton
 		// 
 		this.overlayButton.Location = new System.Drawing.Point(8, 144);
-		this.overlayButton.Name = "bn";
+		this.overlayButton.Name = "overlayButton";
 		this.overlayButton.Size = new System.Drawing.Size(75, 23);
 		this.overlayButton.TabIndex = 30;
 		this.overlayButton.Text = "Clipboard";
@@ -378,7 +378,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// overlayPathTextBox
 		// 
 		this.overlayPathTextBox.Location = new System.Drawing.Point(200, 144);
-		this.overlayPathTextBox.Name = "bo";
+		this.overlayPathTextBox.Name = "overlayPathTextBox";
 		this.overlayPathTextBox.Size = new System.Drawing.Size(352, 20);
 		this.overlayPathTextBox.TabIndex = 31;
 		this.overlayPathTextBox.Text = "D:\\Data2\\Projects\\GoodFrame\\images\\ball.jpg";
@@ -386,7 +386,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// copyOverLabel
 		// 
 		this.copyOverLabel.Location = new System.Drawing.Point(96, 146);
-		this.copyOverLabel.Name = "bp";
+		this.copyOverLabel.Name = "copyOverLabel";
 		this.copyOverLabel.Size = new System.Drawing.Size(100, 23);
 		this.copyOverLabel.TabIndex = 32;
 		this.copyOverLabel.Text = "Copy ---- Over";
@@ -394,7 +394,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// bottomEdgeLabel
 		// 
 		this.bottomEdgeLabel.Location = new System.Drawing.Point(96, 168);
-		this.bottomEdgeLabel.Name = "bq";
+		this.bottomEdgeLabel.Name = "bottomEdgeLabel";
 		this.bottomEdgeLabel.Size = new System.Drawing.Size(100, 23);
 		this.bottomEdgeLabel.TabIndex = 33;
 		this.bottomEdgeLabel.Text = "On ---- bottom edge";
@@ -402,7 +402,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// overlayPaddingTextBox
 		// 
 		this.overlayPaddingTextBox.Location = new System.Drawing.Point(200, 168);
-		this.overlayPaddingTextBox.Name = "br";
+		this.overlayPaddingTextBox.Name = "overlayPaddingTextBox";
 		this.overlayPaddingTextBox.Size = new System.Drawing.Size(24, 20);
 		this.overlayPaddingTextBox.TabIndex = 34;
 		this.overlayPaddingTextBox.Text = "0";
@@ -410,7 +410,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// paddingLabel
 		// 
 		this.paddingLabel.Location = new System.Drawing.Point(312, 168);
-		this.paddingLabel.Name = "bs";
+		this.paddingLabel.Name = "paddingLabel";
 		this.paddingLabel.Size = new System.Drawing.Size(100, 23);
 		this.paddingLabel.TabIndex = 35;
 		this.paddingLabel.Text = "Padding";
@@ -425,14 +425,14 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 												"TopRight",
 												"Center"});
 		this.anchorComboBox.Location = new System.Drawing.Point(368, 168);
-		this.anchorComboBox.Name = "bt";
+		this.anchorComboBox.Name = "anchorComboBox";
 		this.anchorComboBox.Size = new System.Drawing.Size(121, 21);
 		this.anchorComboBox.TabIndex = 36;
 		// 
 		// cancelButton
 		// 
 		this.cancelButton.Location = new System.Drawing.Point(464, 40);
-		this.cancelButton.Name = "bu";
+		this.cancelButton.Name = "cancelButton";
 		this.cancelButton.Size = new System.Drawing.Size(75, 23);
 		this.cancelButton.TabIndex = 37;
 		this.cancelButton.Text = "Cancel";
@@ -441,7 +441,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// saveLabel
 		// 
 		this.saveLabel.Location = new System.Drawing.Point(8, 200);
-		this.saveLabel.Name = "bv";
+		this.saveLabel.Name = "saveLabel";
 		this.saveLabel.Size = new System.Drawing.Size(100, 23);
 		this.saveLabel.TabIndex = 38;
 		this.saveLabel.Text = "Save";
@@ -449,7 +449,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// formatLabel
 		// 
 		this.formatLabel.Location = new System.Drawing.Point(96, 200);
-		this.formatLabel.Name = "bw";
+		this.formatLabel.Name = "formatLabel";
 		this.formatLabel.Size = new System.Drawing.Size(100, 23);
 		this.formatLabel.TabIndex = 39;
 		this.formatLabel.Text = "Default Size";
@@ -457,7 +457,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// fixToLabel
 		// 
 		this.fixToLabel.Location = new System.Drawing.Point(13, 224);
-		this.fixToLabel.Name = "bx";
+		this.fixToLabel.Name = "fixToLabel";
 		this.fixToLabel.Size = new System.Drawing.Size(100, 23);
 		this.fixToLabel.TabIndex = 40;
 		this.fixToLabel.Text = "Fix to :";
@@ -465,7 +465,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// topLeftButton
 		// 
 		this.topLeftButton.Location = new System.Drawing.Point(96, 224);
-		this.topLeftButton.Name = "by";
+		this.topLeftButton.Name = "topLeftButton";
 		this.topLeftButton.Size = new System.Drawing.Size(48, 23);
 		this.topLeftButton.TabIndex = 41;
 		this.topLeftButton.Text = "TopLeft";
@@ -474,7 +474,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// xPlusLabel
 		// 
 		this.xPlusLabel.Location = new System.Drawing.Point(152, 226);
-		this.xPlusLabel.Name = "bz";
+		this.xPlusLabel.Name = "xPlusLabel";
 		this.xPlusLabel.Size = new System.Drawing.Size(100, 23);
 		this.xPlusLabel.TabIndex = 42;
 		this.xPlusLabel.Text = "X + ";
@@ -482,7 +482,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// topLeftTextBox
 		// 
 		this.topLeftTextBox.Location = new System.Drawing.Point(175, 225);
-		this.topLeftTextBox.Name = "ca";
+		this.topLeftTextBox.Name = "topLeftTextBox";
 		this.topLeftTextBox.Size = new System.Drawing.Size(25, 20);
 		this.topLeftTextBox.TabIndex = 43;
 		this.topLeftTextBox.Text = "100";
@@ -490,7 +490,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// bmpButton
 		// 
 		this.bmpButton.Location = new System.Drawing.Point(160, 256);
-		this.bmpButton.Name = "cb";
+		this.bmpButton.Name = "bmpButton";
 		this.bmpButton.Size = new System.Drawing.Size(48, 23);
 		this.bmpButton.TabIndex = 47;
 		this.bmpButton.Text = "Format";
@@ -499,7 +499,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// gifButton
 		// 
 		this.gifButton.Location = new System.Drawing.Point(96, 256);
-		this.gifButton.Name = "cc";
+		this.gifButton.Name = "gifButton";
 		this.gifButton.Size = new System.Drawing.Size(48, 23);
 		this.gifButton.TabIndex = 50;
 		this.gifButton.Text = "Gif";
@@ -508,7 +508,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// fitButton
 		// 
 		this.fitButton.Location = new System.Drawing.Point(224, 224);
-		this.fitButton.Name = "cd";
+		this.fitButton.Name = "fitButton";
 		this.fitButton.Size = new System.Drawing.Size(48, 23);
 		this.fitButton.TabIndex = 51;
 		this.fitButton.Text = "Fit";
@@ -517,7 +517,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// pngButton
 		// 
 		this.pngButton.Location = new System.Drawing.Point(224, 256);
-		this.pngButton.Name = "ce";
+		this.pngButton.Name = "pngButton";
 		this.pngButton.Size = new System.Drawing.Size(48, 23);
 		this.pngButton.TabIndex = 52;
 		this.pngButton.Text = "Png";
@@ -526,14 +526,14 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// sizeLabel
 		// 
 		this.sizeLabel.Location = new System.Drawing.Point(336, 200);
-		this.sizeLabel.Name = "cf";
+		this.sizeLabel.Name = "sizeLabel";
 		this.sizeLabel.Size = new System.Drawing.Size(100, 23);
 		this.sizeLabel.TabIndex = 54;
 		// 
 		// outputFitLabel
 		// 
 		this.outputFitLabel.Location = new System.Drawing.Point(280, 224);
-		this.outputFitLabel.Name = "cg";
+		this.outputFitLabel.Name = "outputFitLabel";
 		this.outputFitLabel.Size = new System.Drawing.Size(80, 23);
 		this.outputFitLabel.TabIndex = 56;
 		this.outputFitLabel.Text = "Output fit";
@@ -549,14 +549,14 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 												"End",
 												"Keep"});
 		this.filterComboBox.Location = new System.Drawing.Point(360, 224);
-		this.filterComboBox.Name = "ch";
+		this.filterComboBox.Name = "filterComboBox";
 		this.filterComboBox.Size = new System.Drawing.Size(168, 21);
 		this.filterComboBox.TabIndex = 57;
 		// 
 		// outputButton
 		// 
 		this.outputButton.Location = new System.Drawing.Point(360, 255);
-		this.outputButton.Name = "ci";
+		this.outputButton.Name = "outputButton";
 		this.outputButton.Size = new System.Drawing.Size(168, 23);
 		this.outputButton.TabIndex = 58;
 		this.outputButton.Text = "Output to .\\output\\";
@@ -566,7 +566,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// expandButton
 		// 
 		this.expandButton.Location = new System.Drawing.Point(96, 285);
-		this.expandButton.Name = "cj";
+		this.expandButton.Name = "expandButton";
 		this.expandButton.Size = new System.Drawing.Size(48, 23);
 		this.expandButton.TabIndex = 59;
 		this.expandButton.Text = "Fit";
@@ -576,7 +576,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		// expandTextBox
 		// 
 		this.expandTextBox.Location = new System.Drawing.Point(176, 287);
-		this.expandTextBox.Name = "ck";
+		this.expandTextBox.Name = "expandTextBox";
 		this.expandTextBox.Size = new System.Drawing.Size(40, 20);
 		this.expandTextBox.TabIndex = 60;
 		// 
@@ -635,7 +635,7 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		this.Controls.Add(this.openButton);
 		this.Controls.Add(this.imagePathTextBox);
 		this.Controls.Add(this.imagePathLabel);
-		this.Name = "bq";
+		this.Name = "ImageEditorForm";
 		this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
 		this.Text = "Image Option";
 		((System.ComponentModel.ISupportInitialize)(this.previewPictureBox)).EndInit();
