@@ -62,10 +62,7 @@ public sealed class ProcessingPanel : UserControl
         this.brightnessUpDown.AccessibleName = null;
         resources.ApplyResources(this.brightnessUpDown, ResourceKeys.afy(1204507009));
         this.brightnessUpDown.Font = null;
-        NumericUpDown brightnessControl = this.brightnessUpDown;
-        int[] brightnessIncrement = new int[4];
-        brightnessIncrement[0] = 5;
-        brightnessControl.Increment = new decimal(brightnessIncrement);
+        this.brightnessUpDown.Increment = new decimal(new int[] { 5, 0, 0, 0 });
         this.brightnessUpDown.Name = ResourceKeys.afy(1204507009);
         this.brightnessUpDown.ValueChanged += this.brightnessUpDown_ValueChanged;
         this.captionLabel1.AccessibleDescription = null;
@@ -87,10 +84,7 @@ public sealed class ProcessingPanel : UserControl
         this.contrastUpDown.AccessibleName = null;
         resources.ApplyResources(this.contrastUpDown, ResourceKeys.afy(1204507054));
         this.contrastUpDown.Font = null;
-        NumericUpDown contrastControl = this.contrastUpDown;
-        int[] contrastIncrement = new int[4];
-        contrastIncrement[0] = 5;
-        contrastControl.Increment = new decimal(contrastIncrement);
+        this.contrastUpDown.Increment = new decimal(new int[] { 5, 0, 0, 0 });
         this.contrastUpDown.Name = ResourceKeys.afy(1204507054);
         this.contrastUpDown.ValueChanged += this.contrastUpDown_ValueChanged;
         this.applyButton.AccessibleDescription = null;
@@ -115,10 +109,7 @@ public sealed class ProcessingPanel : UserControl
         this.qualityUpDown.AccessibleName = null;
         resources.ApplyResources(this.qualityUpDown, ResourceKeys.afy(1204507117));
         this.qualityUpDown.Font = null;
-        NumericUpDown qualityControl = this.qualityUpDown;
-        int[] qualityIncrement = new int[4];
-        qualityIncrement[0] = 5;
-        qualityControl.Increment = new decimal(qualityIncrement);
+        this.qualityUpDown.Increment = new decimal(new int[] { 5, 0, 0, 0 });
         this.qualityUpDown.Name = ResourceKeys.afy(1204507117);
         this.qualityUpDown.ValueChanged += this.qualityUpDown_ValueChanged;
         this.presetComboBox.AccessibleDescription = null;
