@@ -60,162 +60,162 @@ public sealed class ProcessingPanel : UserControl
         base.SuspendLayout();
         this.brightnessUpDown.AccessibleDescription = null;
         this.brightnessUpDown.AccessibleName = null;
-        resources.ApplyResources(this.brightnessUpDown, ResourceKeys.afy(1204507009));
+        resources.ApplyResources(this.brightnessUpDown, ResourceKeys.Get(1204507009));
         this.brightnessUpDown.Font = null;
         this.brightnessUpDown.Increment = new decimal(new int[] { 5, 0, 0, 0 });
-        this.brightnessUpDown.Name = ResourceKeys.afy(1204507009);
+        this.brightnessUpDown.Name = ResourceKeys.Get(1204507009);
         this.brightnessUpDown.ValueChanged += this.brightnessUpDown_ValueChanged;
         this.captionLabel1.AccessibleDescription = null;
         this.captionLabel1.AccessibleName = null;
-        resources.ApplyResources(this.captionLabel1, ResourceKeys.afy(1204517265));
+        resources.ApplyResources(this.captionLabel1, ResourceKeys.Get(1204517265));
         this.captionLabel1.Font = null;
-        this.captionLabel1.Name = ResourceKeys.afy(1204517265);
+        this.captionLabel1.Name = ResourceKeys.Get(1204517265);
         this.captionLabel2.AccessibleDescription = null;
         this.captionLabel2.AccessibleName = null;
-        resources.ApplyResources(this.captionLabel2, ResourceKeys.afy(1204515188));
+        resources.ApplyResources(this.captionLabel2, ResourceKeys.Get(1204515188));
         this.captionLabel2.Font = null;
-        this.captionLabel2.Name = ResourceKeys.afy(1204515188);
+        this.captionLabel2.Name = ResourceKeys.Get(1204515188);
         this.captionLabel3.AccessibleDescription = null;
         this.captionLabel3.AccessibleName = null;
-        resources.ApplyResources(this.captionLabel3, ResourceKeys.afy(1204515284));
+        resources.ApplyResources(this.captionLabel3, ResourceKeys.Get(1204515284));
         this.captionLabel3.Font = null;
-        this.captionLabel3.Name = ResourceKeys.afy(1204515284);
+        this.captionLabel3.Name = ResourceKeys.Get(1204515284);
         this.contrastUpDown.AccessibleDescription = null;
         this.contrastUpDown.AccessibleName = null;
-        resources.ApplyResources(this.contrastUpDown, ResourceKeys.afy(1204507054));
+        resources.ApplyResources(this.contrastUpDown, ResourceKeys.Get(1204507054));
         this.contrastUpDown.Font = null;
         this.contrastUpDown.Increment = new decimal(new int[] { 5, 0, 0, 0 });
-        this.contrastUpDown.Name = ResourceKeys.afy(1204507054);
+        this.contrastUpDown.Name = ResourceKeys.Get(1204507054);
         this.contrastUpDown.ValueChanged += this.contrastUpDown_ValueChanged;
         this.applyButton.AccessibleDescription = null;
         this.applyButton.AccessibleName = null;
-        resources.ApplyResources(this.applyButton, ResourceKeys.afy(1204507081));
+        resources.ApplyResources(this.applyButton, ResourceKeys.Get(1204507081));
         this.applyButton.BackgroundImage = null;
         this.applyButton.Font = null;
         this.applyButton.Image = IconResources.ann();
-        this.applyButton.Name = ResourceKeys.afy(1204507081);
+        this.applyButton.Name = ResourceKeys.Get(1204507081);
         this.applyButton.UseVisualStyleBackColor = true;
         this.applyButton.Click += this.applyButton_Click;
         this.resetButton.AccessibleDescription = null;
         this.resetButton.AccessibleName = null;
-        resources.ApplyResources(this.resetButton, ResourceKeys.afy(1204507135));
+        resources.ApplyResources(this.resetButton, ResourceKeys.Get(1204507135));
         this.resetButton.BackgroundImage = null;
         this.resetButton.Font = null;
         this.resetButton.Image = IconResources.amt();
-        this.resetButton.Name = ResourceKeys.afy(1204507135);
+        this.resetButton.Name = ResourceKeys.Get(1204507135);
         this.resetButton.UseVisualStyleBackColor = true;
         this.resetButton.Click += this.resetButton_Click;
         this.qualityUpDown.AccessibleDescription = null;
         this.qualityUpDown.AccessibleName = null;
-        resources.ApplyResources(this.qualityUpDown, ResourceKeys.afy(1204507117));
+        resources.ApplyResources(this.qualityUpDown, ResourceKeys.Get(1204507117));
         this.qualityUpDown.Font = null;
         this.qualityUpDown.Increment = new decimal(new int[] { 5, 0, 0, 0 });
-        this.qualityUpDown.Name = ResourceKeys.afy(1204507117);
+        this.qualityUpDown.Name = ResourceKeys.Get(1204507117);
         this.qualityUpDown.ValueChanged += this.qualityUpDown_ValueChanged;
         this.presetComboBox.AccessibleDescription = null;
         this.presetComboBox.AccessibleName = null;
-        resources.ApplyResources(this.presetComboBox, ResourceKeys.afy(1204506888));
+        resources.ApplyResources(this.presetComboBox, ResourceKeys.Get(1204506888));
         this.presetComboBox.BackgroundImage = null;
         this.presetComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         this.presetComboBox.Font = null;
         this.presetComboBox.FormattingEnabled = true;
         this.presetComboBox.Items.AddRange(new object[]
         {
-            resources.GetString(ResourceKeys.afy(1204506931)),
-            resources.GetString(ResourceKeys.afy(1204506968)),
-            resources.GetString(ResourceKeys.afy(1204506948)),
-            resources.GetString(ResourceKeys.afy(1204506976)),
-            resources.GetString(ResourceKeys.afy(1204507276))
+            resources.GetString(ResourceKeys.Get(1204506931)),
+            resources.GetString(ResourceKeys.Get(1204506968)),
+            resources.GetString(ResourceKeys.Get(1204506948)),
+            resources.GetString(ResourceKeys.Get(1204506976)),
+            resources.GetString(ResourceKeys.Get(1204507276))
         });
-        this.presetComboBox.Name = ResourceKeys.afy(1204506888);
+        this.presetComboBox.Name = ResourceKeys.Get(1204506888);
         this.presetComboBox.SelectedIndexChanged += this.presetComboBox_SelectedIndexChanged;
         this.captionLabel4.AccessibleDescription = null;
         this.captionLabel4.AccessibleName = null;
-        resources.ApplyResources(this.captionLabel4, ResourceKeys.afy(1204515933));
+        resources.ApplyResources(this.captionLabel4, ResourceKeys.Get(1204515933));
         this.captionLabel4.Font = null;
-        this.captionLabel4.Name = ResourceKeys.afy(1204515933);
+        this.captionLabel4.Name = ResourceKeys.Get(1204515933);
         this.pictureBox1.AccessibleDescription = null;
         this.pictureBox1.AccessibleName = null;
-        resources.ApplyResources(this.pictureBox1, ResourceKeys.afy(1204507304));
+        resources.ApplyResources(this.pictureBox1, ResourceKeys.Get(1204507304));
         this.pictureBox1.BackgroundImage = null;
         this.pictureBox1.BorderStyle = BorderStyle.Fixed3D;
         this.pictureBox1.Font = null;
         this.pictureBox1.ImageLocation = null;
-        this.pictureBox1.Name = ResourceKeys.afy(1204507304);
+        this.pictureBox1.Name = ResourceKeys.Get(1204507304);
         this.pictureBox1.TabStop = false;
         this.startButton.AccessibleDescription = null;
         this.startButton.AccessibleName = null;
-        resources.ApplyResources(this.startButton, ResourceKeys.afy(1204507358));
+        resources.ApplyResources(this.startButton, ResourceKeys.Get(1204507358));
         this.startButton.BackgroundImage = null;
         this.startButton.Font = null;
         this.startButton.Image = IconResources.uc();
-        this.startButton.Name = ResourceKeys.afy(1204507358);
+        this.startButton.Name = ResourceKeys.Get(1204507358);
         this.startButton.UseVisualStyleBackColor = true;
         this.startButton.Click += this.startButton_Click;
         this.selectionModeComboBox.AccessibleDescription = null;
         this.selectionModeComboBox.AccessibleName = null;
-        resources.ApplyResources(this.selectionModeComboBox, ResourceKeys.afy(1204507341));
+        resources.ApplyResources(this.selectionModeComboBox, ResourceKeys.Get(1204507341));
         this.selectionModeComboBox.BackgroundImage = null;
         this.selectionModeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
         this.selectionModeComboBox.Font = null;
         this.selectionModeComboBox.FormattingEnabled = true;
         this.selectionModeComboBox.Items.AddRange(new object[]
         {
-            resources.GetString(ResourceKeys.afy(1204507382)),
-            resources.GetString(ResourceKeys.afy(1204507153)),
-            resources.GetString(ResourceKeys.afy(1204507187)),
-            resources.GetString(ResourceKeys.afy(1204507229))
+            resources.GetString(ResourceKeys.Get(1204507382)),
+            resources.GetString(ResourceKeys.Get(1204507153)),
+            resources.GetString(ResourceKeys.Get(1204507187)),
+            resources.GetString(ResourceKeys.Get(1204507229))
         });
-        this.selectionModeComboBox.Name = ResourceKeys.afy(1204507341);
+        this.selectionModeComboBox.Name = ResourceKeys.Get(1204507341);
         this.selectionModeComboBox.SelectedIndexChanged += this.selectionModeComboBox_SelectedIndexChanged;
         this.pauseButton.AccessibleDescription = null;
         this.pauseButton.AccessibleName = null;
-        resources.ApplyResources(this.pauseButton, ResourceKeys.afy(1204507263));
+        resources.ApplyResources(this.pauseButton, ResourceKeys.Get(1204507263));
         this.pauseButton.BackgroundImage = null;
         this.pauseButton.Font = null;
         this.pauseButton.Image = IconResources.ann();
-        this.pauseButton.Name = ResourceKeys.afy(1204507263);
+        this.pauseButton.Name = ResourceKeys.Get(1204507263);
         this.pauseButton.UseVisualStyleBackColor = true;
         this.pauseButton.Click += this.pauseButton_Click;
         this.finishButton.AccessibleDescription = null;
         this.finishButton.AccessibleName = null;
-        resources.ApplyResources(this.finishButton, ResourceKeys.afy(1204507238));
+        resources.ApplyResources(this.finishButton, ResourceKeys.Get(1204507238));
         this.finishButton.BackgroundImage = null;
         this.finishButton.Font = null;
         this.finishButton.Image = IconResources.amt();
-        this.finishButton.Name = ResourceKeys.afy(1204507238);
+        this.finishButton.Name = ResourceKeys.Get(1204507238);
         this.finishButton.UseVisualStyleBackColor = true;
         this.finishButton.Click += this.finishButton_Click;
         this.pictureBox2.AccessibleDescription = null;
         this.pictureBox2.AccessibleName = null;
-        resources.ApplyResources(this.pictureBox2, ResourceKeys.afy(1204507535));
+        resources.ApplyResources(this.pictureBox2, ResourceKeys.Get(1204507535));
         this.pictureBox2.BackgroundImage = null;
         this.pictureBox2.BorderStyle = BorderStyle.Fixed3D;
         this.pictureBox2.Font = null;
         this.pictureBox2.ImageLocation = null;
-        this.pictureBox2.Name = ResourceKeys.afy(1204507535);
+        this.pictureBox2.Name = ResourceKeys.Get(1204507535);
         this.pictureBox2.TabStop = false;
         this.rotateLeftButton.AccessibleDescription = null;
         this.rotateLeftButton.AccessibleName = null;
-        resources.ApplyResources(this.rotateLeftButton, ResourceKeys.afy(1204507581));
+        resources.ApplyResources(this.rotateLeftButton, ResourceKeys.Get(1204507581));
         this.rotateLeftButton.BackgroundImage = null;
         this.rotateLeftButton.Font = null;
         this.rotateLeftButton.Image = IconResources.ans();
-        this.rotateLeftButton.Name = ResourceKeys.afy(1204507581);
+        this.rotateLeftButton.Name = ResourceKeys.Get(1204507581);
         this.rotateLeftButton.UseVisualStyleBackColor = true;
         this.rotateLeftButton.Click += this.rotateLeftButton_Click;
         this.rotateRightButton.AccessibleDescription = null;
         this.rotateRightButton.AccessibleName = null;
-        resources.ApplyResources(this.rotateRightButton, ResourceKeys.afy(1204507558));
+        resources.ApplyResources(this.rotateRightButton, ResourceKeys.Get(1204507558));
         this.rotateRightButton.BackgroundImage = null;
         this.rotateRightButton.Font = null;
         this.rotateRightButton.Image = IconResources.ant();
-        this.rotateRightButton.Name = ResourceKeys.afy(1204507558);
+        this.rotateRightButton.Name = ResourceKeys.Get(1204507558);
         this.rotateRightButton.UseVisualStyleBackColor = true;
         this.rotateRightButton.Click += this.rotateRightButton_Click;
         this.AccessibleDescription = null;
         this.AccessibleName = null;
-        resources.ApplyResources(this, ResourceKeys.afy(1204516167));
+        resources.ApplyResources(this, ResourceKeys.Get(1204516167));
         this.AutoScaleMode = AutoScaleMode.Font;
         this.BackgroundImage = null;
         this.Controls.Add(this.rotateRightButton);
@@ -237,7 +237,7 @@ public sealed class ProcessingPanel : UserControl
         this.Controls.Add(this.qualityUpDown);
         this.Controls.Add(this.brightnessUpDown);
         this.Font = null;
-        this.Name = ResourceKeys.afy(1204507598);
+        this.Name = ResourceKeys.Get(1204507598);
         ((ISupportInitialize)this.brightnessUpDown).EndInit();
         ((ISupportInitialize)this.contrastUpDown).EndInit();
         ((ISupportInitialize)this.qualityUpDown).EndInit();

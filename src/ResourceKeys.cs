@@ -8,8 +8,4 @@ internal static class ResourceKeys
 	{
 		return key.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
-
-	public static string GetString(int key) { return Get(key); }
-
-	public static string afy(int key) { return Get(key); }
 }

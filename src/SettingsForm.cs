@@ -11,7 +11,7 @@ public sealed partial class SettingsForm: Form
 	/// <summary>
 	/// Fallback folder used when the constructor gets a null or empty directory.
 	/// </summary>
-	private string defaultDirectory = ResourceKeys.GetString(1204516958);
+	private string defaultDirectory = ResourceKeys.Get(1204516958);
 	private InfoData2 infoData = new InfoData2();
 	/// <summary>
 	/// Stays null unless the three-argument constructor supplies it.
