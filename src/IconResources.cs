@@ -24,9 +24,9 @@ internal static class IconResources
 	public static Image Remove() { return Blank(16); }
 	public static Image amt() { return Blank(16); }
 	public static Image ann() { return Blank(16); }
-	public static Image ans() { return Blank(16); }
-	public static Image ant() { return Blank(16); }
-	public static Image uc() { return Blank(16); }
+	public static Image RotateLeft() { return Blank(16); }
+	public static Image RotateRight() { return Blank(16); }
+	public static Image Start() { return Blank(16); }
 
 	public static string FenTitreAttention() { return "Attention"; }
 	public static string FileOpenError() { return "The file {0} could not be opened."; }

@@ -148,7 +148,7 @@ public sealed class ProcessingPanel : UserControl
         resources.ApplyResources(this.startButton, ResourceKeys.Get(1204507358));
         this.startButton.BackgroundImage = null;
         this.startButton.Font = null;
-        this.startButton.Image = IconResources.uc();
+        this.startButton.Image = IconResources.Start();
         this.startButton.Name = ResourceKeys.Get(1204507358);
         this.startButton.UseVisualStyleBackColor = true;
         this.startButton.Click += this.startButton_Click;
@@ -200,7 +200,7 @@ public sealed class ProcessingPanel : UserControl
         resources.ApplyResources(this.rotateLeftButton, ResourceKeys.Get(1204507581));
         this.rotateLeftButton.BackgroundImage = null;
         this.rotateLeftButton.Font = null;
-        this.rotateLeftButton.Image = IconResources.ans();
+        this.rotateLeftButton.Image = IconResources.RotateLeft();
         this.rotateLeftButton.Name = ResourceKeys.Get(1204507581);
         this.rotateLeftButton.UseVisualStyleBackColor = true;
         this.rotateLeftButton.Click += this.rotateLeftButton_Click;
@@ -209,7 +209,7 @@ public sealed class ProcessingPanel : UserControl
         resources.ApplyResources(this.rotateRightButton, ResourceKeys.Get(1204507558));
         this.rotateRightButton.BackgroundImage = null;
         this.rotateRightButton.Font = null;
-        this.rotateRightButton.Image = IconResources.ant();
+        this.rotateRightButton.Image = IconResources.RotateRight();
         this.rotateRightButton.Name = ResourceKeys.Get(1204507558);
         this.rotateRightButton.UseVisualStyleBackColor = true;
         this.rotateRightButton.Click += this.rotateRightButton_Click;
