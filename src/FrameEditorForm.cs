@@ -108,7 +108,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	/// <summary>
 	/// True while controls are being filled from an item; Preview_Update does nothing then.
 	/// </summary>
-	private bool isOK;
+	private bool isLoadingItem;
 	private SourceGrid.Cells.Controllers.ToolTipText toolTipController;
 	private GoodFrame.FrameData2 FrameItem = new GoodFrame.FrameData2();
 	/// <summary>
@@ -2029,11 +2029,11 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 	private void Parameters_LoadFrame(int iItem)
 	{
-		// isOK stops Preview_Update while the controls are filled from the item. m_NumItem is -1
-		// so Parameters_Save rejects any save. Setting SelectedIndex or Checked here raises change
-		// handlers, and without these guards they would write half-loaded values back into the
-		// item. Both guards are restored at the end.
-		isOK = true;
+		// isLoadingItem stops Preview_Update while the controls are filled from the item. m_NumItem
+		// is -1 so Parameters_Save rejects any save. Setting SelectedIndex or Checked here raises
+		// change handlers, and without these guards they would write half-loaded values back into
+		// the item. Both guards are restored at the end.
+		isLoadingItem = true;
 
 		m_NumItem = -1;
 
@@ -2104,14 +2104,14 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		// Only now does m_NumItem point at the loaded item, so later saves go to it.
 		m_NumItem = iItem;
 
-		isOK = false;
+		isLoadingItem = false;
 	}
 
 	private void Parameters_LoadLine(int iItem)
 	{
 		// Same guard as in Parameters_LoadFrame: no preview and no save while the line controls
 		// are being filled.
-		isOK = true;
+		isLoadingItem = true;
 
 		m_NumItem = -1;
 
@@ -2149,7 +2149,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		m_NumItem = iItem;
 
-		isOK = false;
+		isLoadingItem = false;
 	}
 
 	/// <summary>
@@ -2469,11 +2469,11 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 	/// <summary>
 	/// Pushes the control values into FrameItem and redraws, without saving the typed name. Does
-	/// nothing while isOK is set.
+	/// nothing while isLoadingItem is set.
 	/// </summary>
 	private void Preview_Update()
 	{
-		if (!isOK)
+		if (!isLoadingItem)
 		{
 			this.Cursor = Cursors.WaitCursor;
 
