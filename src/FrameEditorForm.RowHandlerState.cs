@@ -10,7 +10,7 @@ public sealed partial class FrameEditorForm
 		{
 			bool visible = ((SourceGrid.Cells.CheckBox)sender).Checked;
 
-			GoodFrame.DrawingItem item = Owner.FrameItem.listDrawingItems[RowIndex];
+			GoodFrame.DrawingItem item = Owner.frameData.listDrawingItems[RowIndex];
 
 			if (item is GoodFrame.FrameItem)
 				((GoodFrame.FrameItem)item).frameVisible = visible;

@@ -110,7 +110,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	/// </summary>
 	private bool isLoadingItem;
 	private SourceGrid.Cells.Controllers.ToolTipText toolTipController;
-	private GoodFrame.FrameData2 FrameItem = new GoodFrame.FrameData2();
+	private GoodFrame.FrameData2 frameData = new GoodFrame.FrameData2();
 	/// <summary>
 	/// Index of the element bound to the controls, which is the grid row minus 1. -1 means none,
 	/// and Parameters_Save ignores it.
@@ -127,7 +127,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		// A new design starts with one frame border, so the grid and the controls have an item to
 		// show.
-		FrameItem.AddItem(new GoodFrame.FrameItem("Frame Border1"));
+		frameData.AddItem(new GoodFrame.FrameItem("Frame Border1"));
 
 		gridGridItems.BorderStyle = BorderStyle.FixedSingle;
 
@@ -1451,14 +1451,14 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 				settings.DtdProcessing = DtdProcessing.Prohibit;
 				settings.XmlResolver = null;
 
-				// If Deserialize throws, the current items are kept. On success FrameItem is
+				// If Deserialize throws, the current items are kept. On success frameData is
 				// replaced as a whole, including any reference photo size that EnsurePhotoSize set.
 				GoodFrame.FrameData2 loaded = (GoodFrame.FrameData2)serializer.Deserialize(XmlReader.Create(stream, settings));
 
 				// Delete
-				FrameItem.listDrawingItems.Clear();
+				frameData.listDrawingItems.Clear();
 
-				FrameItem = loaded;
+				frameData = loaded;
 			}
 		}
 		catch (Exception)
@@ -1468,11 +1468,11 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 			return false;
 		}
 
-		this.textFrameName.Text = FrameItem.frameName;
+		this.textFrameName.Text = frameData.frameName;
 
-		this.pictureBoxPhotoSize.BackColor = FrameItem.photoBackgroundColor;
+		this.pictureBoxPhotoSize.BackColor = frameData.photoBackgroundColor;
 
-		this.nudNumberRadiusTL.Text = FrameItem.photoCornerRadiusTL.ToString();
+		this.nudNumberRadiusTL.Text = frameData.photoCornerRadiusTL.ToString();
 
 		Grid_Update();
 
@@ -1488,11 +1488,11 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	/// </summary>
 	internal void EnsurePhotoSize(Size szPhoto)
 	{
-		if (FrameItem.photoRefHeight == 0)
-			FrameItem.photoRefHeight = szPhoto.Height;
+		if (frameData.photoRefHeight == 0)
+			frameData.photoRefHeight = szPhoto.Height;
 
-		if (FrameItem.photoRefWidth == 0)
-			FrameItem.photoRefWidth = szPhoto.Width;
+		if (frameData.photoRefWidth == 0)
+			frameData.photoRefWidth = szPhoto.Width;
 	}
 
 	/// <summary>
@@ -1605,7 +1605,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		// Captured before FrameData_Save(true) replaces frameName with the typed text; it is
 		// needed to find and delete the old file after a rename.
-		string oldName = FrameItem.frameName;
+		string oldName = frameData.frameName;
 
 		FrameData_Save(true);
 
@@ -1617,17 +1617,17 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 			// method still goes on and closes with OK.
 			if (FileStore.EnsureDirectory(FileStore.FramesFolder))
 			{
-				string filePath = FileStore.FramesFolder + ResourceKeys.Get(1204517115) + FrameItem.frameName + ResourceKeys.Get(1204508912);
+				string filePath = FileStore.FramesFolder + ResourceKeys.Get(1204517115) + frameData.frameName + ResourceKeys.Get(1204508912);
 
 				// Ask before replacing an existing frame with a new or renamed one
-				if ((!isFileLoaded || FrameItem.frameName != oldName) && File.Exists(filePath))
+				if ((!isFileLoaded || frameData.frameName != oldName) && File.Exists(filePath))
 				{
 					// Does not ask for a design loaded from a file that keeps its name. The default
 					// button is No, and answering No keeps the dialog open and puts the old name
 					// back, so a later rename does not delete the file that was not replaced.
 					if (System.Windows.Forms.MessageBox.Show(string.Format(IconResources.FrameExistsQuestion(), this.textFrameName.Text), IconResources.FenTitreAttention(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
 					{
-						FrameItem.frameName = oldName;
+						frameData.frameName = oldName;
 
 						this.textFrameName.Focus();
 
@@ -1638,7 +1638,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 				// FileMode.Create truncates an existing file of the same name.
 				using (FileStream stream = new FileStream(filePath, FileMode.Create))
 				{
-					serializer.Serialize(stream, FrameItem);
+					serializer.Serialize(stream, frameData);
 				}
 			}
 		}
@@ -1646,7 +1646,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			// On a write error the dialog stays open, the old file is left in place and the old
 			// name is put back, as after No above.
-			FrameItem.frameName = oldName;
+			frameData.frameName = oldName;
 
 			System.Windows.Forms.MessageBox.Show(IconResources.FrameSaveError(), IconResources.FenTitreAttention());
 
@@ -1674,30 +1674,30 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// Pushes every control value into FrameItem. The preview passes false, so the typed name is
+	/// Pushes every control value into frameData. The preview passes false, so the typed name is
 	/// only committed when OK is pressed.
 	/// </summary>
 	private void FrameData_Save(bool saveName)
 	{
 		if (saveName)
-			FrameItem.frameName = this.textFrameName.Text;
+			frameData.frameName = this.textFrameName.Text;
 
-		FrameItem.photoBackgroundColor = this.pictureBoxPhotoSize.BackColor;
+		frameData.photoBackgroundColor = this.pictureBoxPhotoSize.BackColor;
 
 		// One spinner drives all four photo corners; empty text means 0.
 		if (this.nudNumberRadiusTL.Text != string.Empty)
 		{
-			FrameItem.photoCornerRadiusTL = Convert.ToInt32(this.nudNumberRadiusTL.Text);
-			FrameItem.photoCornerRadiusTR = Convert.ToInt32(this.nudNumberRadiusTL.Text);
-			FrameItem.photoCornerRadiusBL = Convert.ToInt32(this.nudNumberRadiusTL.Text);
-			FrameItem.photoCornerRadiusBR = Convert.ToInt32(this.nudNumberRadiusTL.Text);
+			frameData.photoCornerRadiusTL = Convert.ToInt32(this.nudNumberRadiusTL.Text);
+			frameData.photoCornerRadiusTR = Convert.ToInt32(this.nudNumberRadiusTL.Text);
+			frameData.photoCornerRadiusBL = Convert.ToInt32(this.nudNumberRadiusTL.Text);
+			frameData.photoCornerRadiusBR = Convert.ToInt32(this.nudNumberRadiusTL.Text);
 		}
 		else
 		{
-			FrameItem.photoCornerRadiusTL = 0;
-			FrameItem.photoCornerRadiusTR = 0;
-			FrameItem.photoCornerRadiusBL = 0;
-			FrameItem.photoCornerRadiusBR = 0;
+			frameData.photoCornerRadiusTL = 0;
+			frameData.photoCornerRadiusTR = 0;
+			frameData.photoCornerRadiusBL = 0;
+			frameData.photoCornerRadiusBR = 0;
 		}
 
 		// Copies the selected element's controls into the model before the radii are derived from
@@ -1706,24 +1706,24 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		// Every branch below assigns all four radii of each frame, so the values Parameters_Save
 		// just copied from nudNumberFrameRadius are replaced. Line items keep their values.
-		for (int i = 0; i < FrameItem.listDrawingItems.Count; i++)
+		for (int i = 0; i < frameData.listDrawingItems.Count; i++)
 		{
-			if (FrameItem.listDrawingItems[i] is GoodFrame.LineItem)
+			if (frameData.listDrawingItems[i] is GoodFrame.LineItem)
 				continue;
 
-			GoodFrame.FrameItem frame = (GoodFrame.FrameItem)FrameItem.listDrawingItems[i];
+			GoodFrame.FrameItem frame = (GoodFrame.FrameItem)frameData.listDrawingItems[i];
 
 			// With a rounded photo, each frame's radius is the photo radius plus its offset. Top
 			// corners use framePositionTop and bottom corners use framePositionBottom. Example:
 			// photo radius 10 with position top -4 gives 6; with -15 it gives -5, which the checks
 			// below raise to 0.
-			if (FrameItem.photoCornerRadiusTL != 0)
+			if (frameData.photoCornerRadiusTL != 0)
 			{
 				// Frame corners follow the rounded photo corners
-				frame.frameCornerRadiusTL = FrameItem.photoCornerRadiusTL + frame.framePositionTop;
-				frame.frameCornerRadiusTR = FrameItem.photoCornerRadiusTR + frame.framePositionTop;
-				frame.frameCornerRadiusBL = FrameItem.photoCornerRadiusBL + frame.framePositionBottom;
-				frame.frameCornerRadiusBR = FrameItem.photoCornerRadiusBR + frame.framePositionBottom;
+				frame.frameCornerRadiusTL = frameData.photoCornerRadiusTL + frame.framePositionTop;
+				frame.frameCornerRadiusTR = frameData.photoCornerRadiusTR + frame.framePositionTop;
+				frame.frameCornerRadiusBL = frameData.photoCornerRadiusBL + frame.framePositionBottom;
+				frame.frameCornerRadiusBR = frameData.photoCornerRadiusBR + frame.framePositionBottom;
 
 				if (frame.frameCornerRadiusTL < 0)
 					frame.frameCornerRadiusTL = 0;
@@ -1759,7 +1759,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 	internal string GetFrameName()
 	{
-		return FrameItem.frameName;
+		return frameData.frameName;
 	}
 
 	/// <summary>
@@ -1963,22 +1963,22 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		style1.Control.Validating += new System.ComponentModel.CancelEventHandler(this.FormCreateEditor_Load);
 
-		for (int i = 0; i < FrameItem.listDrawingItems.Count; i++)
+		for (int i = 0; i < frameData.listDrawingItems.Count; i++)
 		{
 			gridGridItems.Rows.Insert(i + 1);
 
-			gridGridItems[i + 1, 0] = new SourceGrid.Cells.CheckBox(null, ((GoodFrame.DrawingItem)FrameItem.listDrawingItems[i]).isVisible());
+			gridGridItems[i + 1, 0] = new SourceGrid.Cells.CheckBox(null, ((GoodFrame.DrawingItem)frameData.listDrawingItems[i]).isVisible());
 			// Each checkbox gets a handler bound to the item index at build time.
 			gridGridItems[i + 1, 0].FindController<SourceGrid.Cells.Controllers.CheckBox>().CheckedChanged += new System.EventHandler(this.Checkbox_CheckChanged1(i));
 
-			if (FrameItem.listDrawingItems[i] is GoodFrame.FrameItem)
+			if (frameData.listDrawingItems[i] is GoodFrame.FrameItem)
 				gridGridItems[i + 1, 1] = new SourceGrid.Cells.Image(IconResources.Frame());
 			else
 				gridGridItems[i + 1, 1] = new SourceGrid.Cells.Image(IconResources.Line());
 
 			gridGridItems[i + 1, 0].Row.Height = gridGridItems[0, 0].Row.Height;
 
-			gridGridItems[i + 1, 2] = new SourceGrid.Cells.Cell(((GoodFrame.DrawingItem)FrameItem.listDrawingItems[i]).GetName(), style1);
+			gridGridItems[i + 1, 2] = new SourceGrid.Cells.Cell(((GoodFrame.DrawingItem)frameData.listDrawingItems[i]).GetName(), style1);
 			gridGridItems[i + 1, 2].AddController(toolTipController);
 
 			// Column 2 takes the width left after the two 40-pixel columns and, when it is shown,
@@ -2007,7 +2007,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	/// </summary>
 	private void Parameters_Update(int iItem)
 	{
-		if (FrameItem.listDrawingItems[iItem] is GoodFrame.FrameItem)
+		if (frameData.listDrawingItems[iItem] is GoodFrame.FrameItem)
 		{
 			this.activityBorderNew.Visible = true;
 
@@ -2038,36 +2038,36 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		m_NumItem = -1;
 
 		// Load parameters
-		this.pictureBoxStartColor.BackColor = Color.FromArgb(255, ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameColorStart);
+		this.pictureBoxStartColor.BackColor = Color.FromArgb(255, ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameColorStart);
 
-		this.pictureBoxEndColor.BackColor = Color.FromArgb(255, ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameColorEnd);
+		this.pictureBoxEndColor.BackColor = Color.FromArgb(255, ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameColorEnd);
 
-		this.nudNumberThicknessTop.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameThicknessTop.ToString();
+		this.nudNumberThicknessTop.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameThicknessTop.ToString();
 
-		this.nudNumberPositionTop.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).framePositionTop.ToString();
+		this.nudNumberPositionTop.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).framePositionTop.ToString();
 
-		this.nudNumberThicknessRight.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameThicknessRight.ToString();
+		this.nudNumberThicknessRight.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameThicknessRight.ToString();
 
-		this.nudNumberPositionRight.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).framePositionRight.ToString();
+		this.nudNumberPositionRight.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).framePositionRight.ToString();
 
-		this.nudNumberThicknessLeft.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameThicknessLeft.ToString();
+		this.nudNumberThicknessLeft.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameThicknessLeft.ToString();
 
-		this.nudNumberPositionLeft.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).framePositionLeft.ToString();
+		this.nudNumberPositionLeft.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).framePositionLeft.ToString();
 
-		this.nudNumberThicknessBottom.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameThicknessBottom.ToString();
+		this.nudNumberThicknessBottom.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameThicknessBottom.ToString();
 
-		this.nudNumberPositionBottom.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).framePositionBottom.ToString();
+		this.nudNumberPositionBottom.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).framePositionBottom.ToString();
 
-		this.nudNumberFrameRadius.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameCornerRadiusTL.ToString();
+		this.nudNumberFrameRadius.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameCornerRadiusTL.ToString();
 
-		this.comboBoxFill.SelectedIndex = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameFillType;
+		this.comboBoxFill.SelectedIndex = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameFillType;
 
 		// The swatches are shown opaque. The alpha lives only in these spinners and is joined back
 		// in Parameters_SaveFrame.
-		this.nudNumberAlphaStart.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameColorStart.A.ToString();
-		this.nudNumberAlphaStop.Text = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameColorEnd.A.ToString();
+		this.nudNumberAlphaStart.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameColorStart.A.ToString();
+		this.nudNumberAlphaStop.Text = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameColorEnd.A.ToString();
 
-		this.checkBoxShadow.Checked = ((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameShadow;
+		this.checkBoxShadow.Checked = ((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameShadow;
 
 		this.nudNumberThicknessTop.Enabled = true;
 		this.nudNumberPositionTop.Enabled = true;
@@ -2081,9 +2081,9 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		this.buttonElementFrameStartColor.Enabled = true;
 		this.Create3DStartColor.Enabled = true;
 
-		this.nudNumberAlphaStop.Enabled = (((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameFillType == 0 ? false : true);
-		this.buttonElementFrameEndColor.Enabled = (((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameFillType == 0 ? false : true);
-		this.Create3DEndColor.Enabled = (((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameFillType == 0 ? false : true);
+		this.nudNumberAlphaStop.Enabled = (((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameFillType == 0 ? false : true);
+		this.buttonElementFrameEndColor.Enabled = (((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameFillType == 0 ? false : true);
+		this.Create3DEndColor.Enabled = (((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameFillType == 0 ? false : true);
 
 		// Linked mode is turned on for an item whose four thicknesses and four positions are each
 		// equal as text.
@@ -2115,33 +2115,33 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 		m_NumItem = -1;
 
-		this.nudLineThickness.Text = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineThickness.ToString();
+		this.nudLineThickness.Text = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineThickness.ToString();
 
-		this.nudLineX1.Text = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionStartX.ToString();
+		this.nudLineX1.Text = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionStartX.ToString();
 
-		this.nudLineY1.Text = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionStartY.ToString();
+		this.nudLineY1.Text = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionStartY.ToString();
 
-		this.nudLineX2.Text = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionEndX.ToString();
+		this.nudLineX2.Text = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionEndX.ToString();
 
-		this.nudLineY2.Text = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionEndY.ToString();
+		this.nudLineY2.Text = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionEndY.ToString();
 
-		this.comboBoxRefLineX1.SelectedIndex = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionStartRefX;
+		this.comboBoxRefLineX1.SelectedIndex = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionStartRefX;
 
-		this.comboBoxRefLineY1.SelectedIndex = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionStartRefY;
+		this.comboBoxRefLineY1.SelectedIndex = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionStartRefY;
 
-		this.comboBoxRefLineX2.SelectedIndex = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionEndRefX;
+		this.comboBoxRefLineX2.SelectedIndex = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionEndRefX;
 
-		this.comboBoxRefLineY2.SelectedIndex = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionEndRefY;
+		this.comboBoxRefLineY2.SelectedIndex = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionEndRefY;
 
-		this.comboBoxLineFill.SelectedIndex = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineFillType;
+		this.comboBoxLineFill.SelectedIndex = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineFillType;
 
-		this.pictureBoxLineStartColor.BackColor = Color.FromArgb(255, ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineColorStart);
+		this.pictureBoxLineStartColor.BackColor = Color.FromArgb(255, ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineColorStart);
 
-		this.pictureBoxLineEndColor.BackColor = Color.FromArgb(255, ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineColorEnd);
+		this.pictureBoxLineEndColor.BackColor = Color.FromArgb(255, ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineColorEnd);
 
-		this.nudNumberAlphaLineStart.Text = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineColorStart.A.ToString();
+		this.nudNumberAlphaLineStart.Text = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineColorStart.A.ToString();
 
-		this.nudNumberAlphaLineEnd.Text = ((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineColorEnd.A.ToString();
+		this.nudNumberAlphaLineEnd.Text = ((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineColorEnd.A.ToString();
 
 		this.nudNumberAlphaLineEnd.Enabled = (this.comboBoxLineFill.SelectedIndex == 0 ? false : true);
 		this.buttonLineEndColor.Enabled = (this.comboBoxLineFill.SelectedIndex == 0 ? false : true);
@@ -2173,10 +2173,10 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		if (iItem < 0)
 			return false;
 
-		if (iItem >= FrameItem.listDrawingItems.Count)
+		if (iItem >= frameData.listDrawingItems.Count)
 			return false;
 
-		if (FrameItem.listDrawingItems[iItem] is GoodFrame.FrameItem)
+		if (frameData.listDrawingItems[iItem] is GoodFrame.FrameItem)
 			return (Parameters_SaveFrame(iItem));
 		else
 			return (Parameters_SaveLine(iItem));
@@ -2188,59 +2188,59 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	/// </summary>
 	private bool Parameters_SaveFrame(int iItem)
 	{
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameThicknessTop = this.nudNumberThicknessTop.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameThicknessTop = this.nudNumberThicknessTop.AsInteger();
 
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameThicknessLeft = this.nudNumberThicknessLeft.AsInteger();
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameThicknessRight = this.nudNumberThicknessRight.AsInteger();
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameThicknessBottom = this.nudNumberThicknessBottom.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameThicknessLeft = this.nudNumberThicknessLeft.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameThicknessRight = this.nudNumberThicknessRight.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameThicknessBottom = this.nudNumberThicknessBottom.AsInteger();
 
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).framePositionTop = this.nudNumberPositionTop.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).framePositionTop = this.nudNumberPositionTop.AsInteger();
 
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).framePositionLeft = this.nudNumberPositionLeft.AsInteger();
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).framePositionRight = this.nudNumberPositionRight.AsInteger();
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).framePositionBottom = this.nudNumberPositionBottom.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).framePositionLeft = this.nudNumberPositionLeft.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).framePositionRight = this.nudNumberPositionRight.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).framePositionBottom = this.nudNumberPositionBottom.AsInteger();
 
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameCornerRadiusTL = this.nudNumberFrameRadius.AsInteger();
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameCornerRadiusTR = this.nudNumberFrameRadius.AsInteger();
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameCornerRadiusBL = this.nudNumberFrameRadius.AsInteger();
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameCornerRadiusBR = this.nudNumberFrameRadius.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameCornerRadiusTL = this.nudNumberFrameRadius.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameCornerRadiusTR = this.nudNumberFrameRadius.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameCornerRadiusBL = this.nudNumberFrameRadius.AsInteger();
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameCornerRadiusBR = this.nudNumberFrameRadius.AsInteger();
 
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameFillType = this.comboBoxFill.SelectedIndex;
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameFillType = this.comboBoxFill.SelectedIndex;
 
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameColorStart = Color.FromArgb(this.nudNumberAlphaStart.AsInteger(), this.pictureBoxStartColor.BackColor);
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameColorStart = Color.FromArgb(this.nudNumberAlphaStart.AsInteger(), this.pictureBoxStartColor.BackColor);
 
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameColorEnd = Color.FromArgb(this.nudNumberAlphaStop.AsInteger(), this.pictureBoxEndColor.BackColor);
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameColorEnd = Color.FromArgb(this.nudNumberAlphaStop.AsInteger(), this.pictureBoxEndColor.BackColor);
 
-		((GoodFrame.FrameItem)FrameItem.listDrawingItems[iItem]).frameShadow = this.checkBoxShadow.Checked;
+		((GoodFrame.FrameItem)frameData.listDrawingItems[iItem]).frameShadow = this.checkBoxShadow.Checked;
 
 		return true;
 	}
 
 	private bool Parameters_SaveLine(int iItem)
 	{
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineThickness = this.nudLineThickness.AsInteger();
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineThickness = this.nudLineThickness.AsInteger();
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionStartX = this.nudLineX1.AsInteger();
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionStartX = this.nudLineX1.AsInteger();
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionStartY = this.nudLineY1.AsInteger();
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionStartY = this.nudLineY1.AsInteger();
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionEndX = this.nudLineX2.AsInteger();
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionEndX = this.nudLineX2.AsInteger();
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionEndY = this.nudLineY2.AsInteger();
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionEndY = this.nudLineY2.AsInteger();
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionStartRefX = this.comboBoxRefLineX1.SelectedIndex;
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionStartRefX = this.comboBoxRefLineX1.SelectedIndex;
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionStartRefY = this.comboBoxRefLineY1.SelectedIndex;
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionStartRefY = this.comboBoxRefLineY1.SelectedIndex;
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionEndRefX = this.comboBoxRefLineX2.SelectedIndex;
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionEndRefX = this.comboBoxRefLineX2.SelectedIndex;
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).linePositionEndRefY = this.comboBoxRefLineY2.SelectedIndex;
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).linePositionEndRefY = this.comboBoxRefLineY2.SelectedIndex;
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineFillType = this.comboBoxLineFill.SelectedIndex;
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineFillType = this.comboBoxLineFill.SelectedIndex;
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineColorStart = Color.FromArgb(this.nudNumberAlphaLineStart.AsInteger(), this.pictureBoxLineStartColor.BackColor);
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineColorStart = Color.FromArgb(this.nudNumberAlphaLineStart.AsInteger(), this.pictureBoxLineStartColor.BackColor);
 
-		((GoodFrame.LineItem)FrameItem.listDrawingItems[iItem]).lineColorEnd = Color.FromArgb(this.nudNumberAlphaLineEnd.AsInteger(), this.pictureBoxLineEndColor.BackColor);
+		((GoodFrame.LineItem)frameData.listDrawingItems[iItem]).lineColorEnd = Color.FromArgb(this.nudNumberAlphaLineEnd.AsInteger(), this.pictureBoxLineEndColor.BackColor);
 
 		return true;
 	}
@@ -2257,7 +2257,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		if (m_NumItem >= 0)
 			Parameters_Save(m_NumItem);
 
-		FrameItem.AddItem(new GoodFrame.FrameItem("Frame Border" + count));
+		frameData.AddItem(new GoodFrame.FrameItem("Frame Border" + count));
 
 		// update listview
 		Grid_Update();
@@ -2278,7 +2278,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		if (m_NumItem >= 0)
 			Parameters_Save(m_NumItem);
 
-		FrameItem.AddItem(new GoodFrame.LineItem("Line" + count));
+		frameData.AddItem(new GoodFrame.LineItem("Line" + count));
 
 		// update listview
 		Grid_Update();
@@ -2300,7 +2300,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		if (rowList.Length == 0)
 			return;
 
-		FrameItem.RemoveItem(rowList[0] - 1);
+		frameData.RemoveItem(rowList[0] - 1);
 
 		Grid_Update();
 
@@ -2351,7 +2351,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		if (rowList.Length == 0 || rowList[0] <= 1)
 			return;
 
-		FrameItem.SwapFrameItems(rowList[0] - 1, rowList[0] - 2);
+		frameData.SwapFrameItems(rowList[0] - 1, rowList[0] - 2);
 
 		Grid_Update();
 
@@ -2373,7 +2373,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		if (rowList.Length == 0 || rowList[0] >= this.gridGridItems.Rows.Count - 1)
 			return;
 
-		FrameItem.SwapFrameItems(rowList[0] - 1, rowList[0]);
+		frameData.SwapFrameItems(rowList[0] - 1, rowList[0]);
 
 		Grid_Update();
 
@@ -2462,13 +2462,13 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	{
 		FrameData_Save(false);
 
-		_previewControlOne.FrameData = FrameItem;
+		_previewControlOne.FrameData = frameData;
 
 		_previewControlOne.UpdatePreview();
 	}
 
 	/// <summary>
-	/// Pushes the control values into FrameItem and redraws, without saving the typed name. Does
+	/// Pushes the control values into frameData and redraws, without saving the typed name. Does
 	/// nothing while isLoadingItem is set.
 	/// </summary>
 	private void Preview_Update()
@@ -2479,7 +2479,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 			FrameData_Save(false);
 
-			_previewControlOne.FrameData = FrameItem;
+			_previewControlOne.FrameData = frameData;
 
 			_previewControlOne.UpdatePreview();
 

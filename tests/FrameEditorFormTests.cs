@@ -92,7 +92,7 @@ public class FrameEditorFormTests : IDisposable
 	{
 		SourceGrid.Grid grid = Get<SourceGrid.Grid>(f, "gridGridItems");
 		string model = "", shown = "";
-		foreach (DrawingItem item in Get<FrameData2>(f, "FrameItem").listDrawingItems)
+		foreach (DrawingItem item in Get<FrameData2>(f, "frameData").listDrawingItems)
 			model += item.GetName() + (item.isVisible() ? " " : "(hidden) ");
 		for (int r = 1; r < grid.Rows.Count; r++)
 			shown += grid[r, 2].Value + (((SourceGrid.Cells.CheckBox)grid[r, 0]).Checked ? " " : "(hidden) ");
@@ -148,7 +148,7 @@ public class FrameEditorFormTests : IDisposable
 		Assert.True(other.LoadFrame(PathOf("Design")));
 		Assert.Equal("Frame Border1 Line2", Names(other));
 		Assert.Equal("Design", Get<TextBox>(other, "textFrameName").Text);
-		List<DrawingItem> items = Get<FrameData2>(other, "FrameItem").listDrawingItems;
+		List<DrawingItem> items = Get<FrameData2>(other, "frameData").listDrawingItems;
 		Assert.Equal(Color.FromArgb(50, 200, 100, 0).ToArgb(), ((FrameItem)items[0]).frameColorStart.ToArgb());
 		Assert.Equal(Color.FromArgb(100, 10, 20, 30).ToArgb(), ((LineItem)items[1]).lineColorStart.ToArgb());
 		Assert.Equal(7, ((LineItem)items[1]).lineThickness);
