@@ -1536,9 +1536,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 			{
 				int rgb = colorArray[i];
 
-				byte[] ba = new byte[4];
-
-				ba = BitConverter.GetBytes(rgb);
+				byte[] ba = BitConverter.GetBytes(rgb);
 
 				newByteArray[i * 4] = ba[0];
 				newByteArray[(i * 4) + 1] = ba[1];
@@ -1814,10 +1812,8 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
 			// e.X and e.Y are relative to the sender; CopyFromScreen needs screen coordinates.
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxStartColor.BackColor = SamplePixelColor(ptScreen);
 
@@ -1833,9 +1829,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxStartColor.BackColor = SamplePixelColor(ptScreen);
 
@@ -1869,9 +1863,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxEndColor.BackColor = SamplePixelColor(ptScreen);
 
@@ -1885,9 +1877,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxEndColor.BackColor = SamplePixelColor(ptScreen);
 
@@ -1919,9 +1909,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxPhotoSize.BackColor = SamplePixelColor(ptScreen);
 
@@ -1935,9 +1923,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxPhotoSize.BackColor = SamplePixelColor(ptScreen);
 
@@ -1967,7 +1953,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			gridGridItems.Rows.Insert(i + 1);
 
-			gridGridItems[i + 1, 0] = new SourceGrid.Cells.CheckBox(null, ((GoodFrame.DrawingItem)frameData.listDrawingItems[i]).isVisible());
+			gridGridItems[i + 1, 0] = new SourceGrid.Cells.CheckBox(null, frameData.listDrawingItems[i].isVisible());
 			// Each checkbox gets a handler bound to the item index at build time.
 			gridGridItems[i + 1, 0].FindController<SourceGrid.Cells.Controllers.CheckBox>().CheckedChanged += new System.EventHandler(this.Checkbox_CheckChanged1(i));
 
@@ -1978,7 +1964,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 			gridGridItems[i + 1, 0].Row.Height = gridGridItems[0, 0].Row.Height;
 
-			gridGridItems[i + 1, 2] = new SourceGrid.Cells.Cell(((GoodFrame.DrawingItem)frameData.listDrawingItems[i]).GetName(), style1);
+			gridGridItems[i + 1, 2] = new SourceGrid.Cells.Cell(frameData.listDrawingItems[i].GetName(), style1);
 			gridGridItems[i + 1, 2].AddController(toolTipController);
 
 			// Column 2 takes the width left after the two 40-pixel columns and, when it is shown,
@@ -2607,9 +2593,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxLineStartColor.BackColor = SamplePixelColor(ptScreen);
 
@@ -2623,9 +2607,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxLineStartColor.BackColor = SamplePixelColor(ptScreen);
 
@@ -2657,9 +2639,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxLineEndColor.BackColor = SamplePixelColor(ptScreen);
 
@@ -2673,9 +2653,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		{
 			Control c = (Control)sender;
 
-			Point ptScreen = new Point();
-
-			ptScreen = c.PointToScreen(new Point(e.X, e.Y));
+			Point ptScreen = c.PointToScreen(new Point(e.X, e.Y));
 
 			pictureBoxLineEndColor.BackColor = SamplePixelColor(ptScreen);
 
