@@ -657,13 +657,12 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 		{
 			// Padding and anchor are read again on every refresh, so a change to either shows on
 			// the next operation.
-			int xPos = int.Parse(this.overlayPaddingTextBox.Text);
-			FrameMode.Anchor mAlign = FrameMode.Anchor.BottomRight;
+			int padding = int.Parse(this.overlayPaddingTextBox.Text);
 			// The combo box items must match the names of FrameMode.Anchor exactly, or Enum.Parse
 			// throws.
-			mAlign = (FrameMode.Anchor)Enum.Parse(mAlign.GetType(), (string)this.anchorComboBox.SelectedItem);
+			FrameMode.Anchor anchor = (FrameMode.Anchor)Enum.Parse(typeof(FrameMode.Anchor), (string)this.anchorComboBox.SelectedItem);
 
-			tempBitmap = FrameMode.Overlay(tempBitmap, overlayBitmap, xPos, mAlign);
+			tempBitmap = FrameMode.Overlay(tempBitmap, overlayBitmap, padding, anchor);
 		}
 		previewPictureBox.Image = tempBitmap;
 		sizeLabel.Text = String.Format("{0}x{1}", tempBitmap.Size.Width, tempBitmap.Size.Height);
@@ -859,12 +858,11 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 	private void OnFitClick(object sender, EventArgs e)
 	{
 		try{
-			FrameMode.ColorFilter mFit = FrameMode.ColorFilter.None;
 			// The item text must match a FrameMode.ColorFilter name, or Enum.Parse throws into the
 			// catch below.
-			mFit = (FrameMode.ColorFilter)Enum.Parse(mFit.GetType(), (string)this.filterComboBox.SelectedItem);
+			FrameMode.ColorFilter filter = (FrameMode.ColorFilter)Enum.Parse(typeof(FrameMode.ColorFilter), (string)this.filterComboBox.SelectedItem);
 				
-			currentBitmap = FrameMode.ApplyFilter(currentBitmap, mFit);
+			currentBitmap = FrameMode.ApplyFilter(currentBitmap, filter);
 			RefreshImage();
 		}catch(Exception ex){
 			MessageBox.Show(String.Format("Error occured : {0}\n{1}", ex.GetType().Name, ex.Message), "FrameEditor");
@@ -903,11 +901,9 @@ public sealed class ImageEditorForm : System.Windows.Forms.Form
 			Bitmap tempBitmap = currentBitmap;
 			if (overlayBitmap!=null) 
 			{
-				FrameMode.Anchor mAlign = FrameMode.Anchor.BottomRight;
-
-				int xPos = int.Parse(this.overlayPaddingTextBox.Text);
-				mAlign = (FrameMode.Anchor)Enum.Parse(mAlign.GetType(), (string)this.anchorComboBox.SelectedItem);
-				tempBitmap = FrameMode.Overlay(tempBitmap, overlayBitmap, xPos, mAlign);
+				int padding = int.Parse(this.overlayPaddingTextBox.Text);
+				FrameMode.Anchor anchor = (FrameMode.Anchor)Enum.Parse(typeof(FrameMode.Anchor), (string)this.anchorComboBox.SelectedItem);
+				tempBitmap = FrameMode.Overlay(tempBitmap, overlayBitmap, padding, anchor);
 			}
 
 			System.Drawing.Imaging.Encoder myEncoder;
