@@ -1251,7 +1251,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		this.buttonRemove.Image = IconResources.Remove();
 		this.buttonRemove.Name = ResourceKeys.Get(1204512526);
 		this.buttonRemove.UseVisualStyleBackColor = true;
-		this.buttonRemove.Click += new System.EventHandler(this.grbPositions_Click);
+		this.buttonRemove.Click += new System.EventHandler(this.buttonRemove_Click);
 		// 
 		// buttonAddNew
 		// 
@@ -1343,7 +1343,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		this.buttonAddLine.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.buttonAddLine.Name = ResourceKeys.Get(1204508818);
 		this.buttonAddLine.UseVisualStyleBackColor = true;
-		this.buttonAddLine.Click += new System.EventHandler(this.buttonAddNew_Click2);
+		this.buttonAddLine.Click += new System.EventHandler(this.buttonAddLine_Click);
 		// 
 		// FormCreateEditor
 		// 
@@ -2257,7 +2257,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	/// <summary>
 	/// Same as buttonAddNew_Click but adds a line item.
 	/// </summary>
-	private void buttonAddNew_Click2(object sender, System.EventArgs e)
+	private void buttonAddLine_Click(object sender, System.EventArgs e)
 	{
 		int count = this.gridGridItems.Rows.Count;
 
@@ -2279,7 +2279,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	/// then selects the row above, or row 1 when the first item was removed. Does nothing when
 	/// no row is selected.
 	/// </summary>
-	private void grbPositions_Click(object sender, System.EventArgs e)
+	private void buttonRemove_Click(object sender, System.EventArgs e)
 	{
 		int[] rowList = this.gridGridItems.Selection.GetSelectionRegion().GetRowsIndex();
 

@@ -137,7 +137,7 @@ public class FrameEditorFormTests : IDisposable
 	{
 		Get<PictureBox>(form, "pictureBoxStartColor").BackColor = Color.FromArgb(200, 100, 0);
 		Get<NumericSpinner>(form, "nudNumberAlphaStart").Text = "50";
-		Call(form, "buttonAddNew_Click2");
+		Call(form, "buttonAddLine_Click");
 		Get<PictureBox>(form, "pictureBoxLineStartColor").BackColor = Color.FromArgb(10, 20, 30);
 		Get<NumericSpinner>(form, "nudNumberAlphaLineStart").Text = "100";
 		Get<NumericSpinner>(form, "nudLineThickness").Text = "7";
@@ -157,7 +157,7 @@ public class FrameEditorFormTests : IDisposable
 	[Fact]
 	public void RemoveAndMovesKeepModelGridAndCheckboxesInStep()
 	{
-		Call(form, "buttonAddNew_Click2");
+		Call(form, "buttonAddLine_Click");
 		Call(form, "buttonAddNew_Click");
 		Call(form, "buttonMoveUp_Click");
 		Assert.Equal("Frame Border1 Frame Border3 Line2", Names(form));
@@ -166,7 +166,7 @@ public class FrameEditorFormTests : IDisposable
 		Assert.Equal("Frame Border1 Frame Border3(hidden) Line2", Names(form));
 
 		ClickCell(form, 1, 2);
-		Call(form, "grbPositions_Click");
+		Call(form, "buttonRemove_Click");
 		ClickCell(form, 2, 0);
 		Assert.Equal("Frame Border3(hidden) Line2(hidden)", Names(form));
 
@@ -176,9 +176,9 @@ public class FrameEditorFormTests : IDisposable
 		Assert.Equal("Line2(hidden) Frame Border3", Names(form));
 
 		// With every item removed no row is selected, and the buttons do nothing.
-		Call(form, "grbPositions_Click");
-		Call(form, "grbPositions_Click");
-		Call(form, "grbPositions_Click");
+		Call(form, "buttonRemove_Click");
+		Call(form, "buttonRemove_Click");
+		Call(form, "buttonRemove_Click");
 		Call(form, "buttonMoveUp_Click");
 		Call(form, "buttonMoveDown_Click");
 		Assert.Equal("", Names(form));
@@ -247,7 +247,7 @@ public class FrameEditorFormTests : IDisposable
 	[Fact]
 	public void LineStartPickSamplesTheScreenIntoTheLineColour()
 	{
-		Call(form, "buttonAddNew_Click2");
+		Call(form, "buttonAddLine_Click");
 		PictureBox target = Get<PictureBox>(form, "pictureBoxPhotoSize");
 		target.BackColor = Color.FromArgb(12, 200, 34);
 		Button pick = Get<Button>(form, "buttonLineStartColor");
