@@ -1385,7 +1385,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	}
 	#endregion
 
-	private void FormCreateEditor_Load(object sender, System.ComponentModel.CancelEventArgs e)
+	private void ItemNameEditor_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 	{
 
 	}
@@ -1944,10 +1944,10 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		if (gridGridItems.Rows.Count > 1)
 			gridGridItems.Rows.RemoveRange(1, gridGridItems.Rows.Count - 1);
 
-		SourceGrid.Cells.Editors.TextBox style1 = new SourceGrid.Cells.Editors.TextBox(typeof(string));
-		style1.EditableMode = SourceGrid.EditableMode.DoubleClick | SourceGrid.EditableMode.F2Key | SourceGrid.EditableMode.AnyKey;
+		SourceGrid.Cells.Editors.TextBox nameEditor = new SourceGrid.Cells.Editors.TextBox(typeof(string));
+		nameEditor.EditableMode = SourceGrid.EditableMode.DoubleClick | SourceGrid.EditableMode.F2Key | SourceGrid.EditableMode.AnyKey;
 
-		style1.Control.Validating += new System.ComponentModel.CancelEventHandler(this.FormCreateEditor_Load);
+		nameEditor.Control.Validating += new System.ComponentModel.CancelEventHandler(this.ItemNameEditor_Validating);
 
 		for (int i = 0; i < frameData.listDrawingItems.Count; i++)
 		{
@@ -1955,7 +1955,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 			gridGridItems[i + 1, 0] = new SourceGrid.Cells.CheckBox(null, frameData.listDrawingItems[i].isVisible());
 			// Each checkbox gets a handler bound to the item index at build time.
-			gridGridItems[i + 1, 0].FindController<SourceGrid.Cells.Controllers.CheckBox>().CheckedChanged += new System.EventHandler(this.Checkbox_CheckChanged1(i));
+			gridGridItems[i + 1, 0].FindController<SourceGrid.Cells.Controllers.CheckBox>().CheckedChanged += new System.EventHandler(this.CreateCheckboxHandler(i));
 
 			if (frameData.listDrawingItems[i] is GoodFrame.FrameItem)
 				gridGridItems[i + 1, 1] = new SourceGrid.Cells.Image(IconResources.Frame());
@@ -1964,7 +1964,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 			gridGridItems[i + 1, 0].Row.Height = gridGridItems[0, 0].Row.Height;
 
-			gridGridItems[i + 1, 2] = new SourceGrid.Cells.Cell(frameData.listDrawingItems[i].GetName(), style1);
+			gridGridItems[i + 1, 2] = new SourceGrid.Cells.Cell(frameData.listDrawingItems[i].GetName(), nameEditor);
 			gridGridItems[i + 1, 2].AddController(toolTipController);
 
 			// Column 2 takes the width left after the two 40-pixel columns and, when it is shown,
@@ -1979,7 +1979,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	/// <summary>
 	/// Returns a handler bound to item index j through a RowHandlerState.
 	/// </summary>
-	private EventHandler Checkbox_CheckChanged1(int j)
+	private EventHandler CreateCheckboxHandler(int j)
 	{
 		RowHandlerState state = new RowHandlerState();
 		state.RowIndex = j;
