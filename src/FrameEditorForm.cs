@@ -48,7 +48,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	private ColorSwatch activityBorderLeft;
 	private ColorSwatch activityBorderNew;
 	private System.Windows.Forms.ToolTip toolTip;
-	private FrameViewer _previewControlOne;
+	private FrameViewer previewControl;
 	private System.Windows.Forms.Button butPreview;
 	private System.Windows.Forms.CheckBox checkBoxValidateAll;
 	private NumericSpinner nudNumberRadiusTL;
@@ -267,7 +267,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		this.labelAlphaStartColor = new System.Windows.Forms.Label();
 		this.pictureBoxEndColor = new System.Windows.Forms.PictureBox();
 		this.Create3DEndColor = new System.Windows.Forms.Button();
-		this._previewControlOne = new FrameViewer();
+		this.previewControl = new FrameViewer();
 		this.Create3DBackground = new System.Windows.Forms.Button();
 		this.pictureBoxPhotoSize = new System.Windows.Forms.PictureBox();
 		this.labelPhotoCornerRadius = new System.Windows.Forms.Label();
@@ -1169,13 +1169,13 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		this.Create3DEndColor.UseVisualStyleBackColor = true;
 		this.Create3DEndColor.Click += new System.EventHandler(this.Create3DEndColor_Click);
 		// 
-		// _previewControlOne
+		// previewControl
 		// 
-		this._previewControlOne.FrameData = null;
-		this._previewControlOne.ReaderMode = FrameMode.MetadataReader.None;
-		this._previewControlOne.InfoData = null;
-		resources.ApplyResources(this._previewControlOne, ResourceKeys.Get(1204517570));
-		this._previewControlOne.Name = ResourceKeys.Get(1204517570);
+		this.previewControl.FrameData = null;
+		this.previewControl.ReaderMode = FrameMode.MetadataReader.None;
+		this.previewControl.InfoData = null;
+		resources.ApplyResources(this.previewControl, ResourceKeys.Get(1204517570));
+		this.previewControl.Name = ResourceKeys.Get(1204517570);
 		// 
 		// Create3DBackground
 		// 
@@ -1351,7 +1351,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.BackColor = System.Drawing.Color.DimGray;
 		this.Controls.Add(this.butPreview);
-		this.Controls.Add(this._previewControlOne);
+		this.Controls.Add(this.previewControl);
 		this.Controls.Add(this.activityBorderLeft);
 		this.Controls.Add(this.activityBorderTop);
 		this.Controls.Add(this.buttonCancel);
@@ -1429,7 +1429,7 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 			m_NumItem = -1;
 		}
 
-		_previewControlOne.Caption = frameCaption;
+		previewControl.Caption = frameCaption;
 	}
 
 	#region Loading and Saving
@@ -2448,9 +2448,9 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 	{
 		FrameData_Save(false);
 
-		_previewControlOne.FrameData = frameData;
+		previewControl.FrameData = frameData;
 
-		_previewControlOne.UpdatePreview();
+		previewControl.UpdatePreview();
 	}
 
 	/// <summary>
@@ -2465,9 +2465,9 @@ public sealed partial class FrameEditorForm : System.Windows.Forms.Form
 
 			FrameData_Save(false);
 
-			_previewControlOne.FrameData = frameData;
+			previewControl.FrameData = frameData;
 
-			_previewControlOne.UpdatePreview();
+			previewControl.UpdatePreview();
 
 			this.Cursor = Cursors.Default;
 		}
